@@ -1,0 +1,63 @@
+using UnityEngine;
+
+namespace UnityEngine
+{
+public enum IMAGE_TYPE {
+	/// <summary>
+	/// NONE is 0 and later members count up implicitly, so inserting one shifts every following
+	/// value.
+	/// </summary>
+	NONE	=	0,
+
+	BTN_NO_NORMAL,
+	BTN_YES_NORMAL,
+	BTN_BACK_RIGHT_NORMAL,
+
+	TEXT_BACKGROUND,
+	TEXT_DOT_ACTIVE,
+	TEXT_DOT_NORMAL,
+	TEXT_LOADING,
+	TEXT_LOCK,
+	TEXT_MISSION,
+	TEXT_SALMAN,
+	TEXT_SPLASH,
+	TEXT_TAP_TO_PLAY,
+	TEXT_BLACK,
+
+	/// <summary>
+	/// Buttons come in NORMAL and ACTIVE pairs, with ACTIVE exactly one above NORMAL.
+	/// </summary>
+	BTN_ACHIEVE_NORMAL,
+	BTN_ACHIEVE_ACTIVE,
+
+	BTN_BACK_NORMAL,
+	BTN_BACK_ACTIVE,
+
+	BTN_CHECK_NORMAL,
+	BTN_CHECK_ACTIVE,
+
+	BTN_EXIT_NORMAL,
+	BTN_EXIT_ACTIVE,
+
+	BTN_HOME_NORMAL,
+	BTN_HOME_ACTIVE,
+
+	BTN_INFO_NORMAL,
+	BTN_INFO_ACTIVE,
+
+	BTN_NEWGAME_NORMAL,
+	BTN_NEWGAME_ACTIVE,
+
+	BTN_OPTION_NORMAL,
+	BTN_OPTION_ACTIVE,
+
+	BTN_PAUSE_NORMAL,
+	BTN_PAUSE_ACTIVE,
+
+	BTN_PLAY_NORMAL,
+	BTN_PLAY_ACTIVE,
+
+	BTN_ON,
+	BTN_OFF
+};
+}

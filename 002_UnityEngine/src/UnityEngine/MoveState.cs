@@ -1,0 +1,31 @@
+using UnityEngine;
+
+namespace UnityEngine
+{
+/// <summary>
+/// Implicit numbering from 0; CURVE1 is 18.
+/// </summary>
+public enum MoveState
+{
+	MOVEFORWARD,
+	MOVELEFT,
+	MOVERIGHT,
+	ATTACK,
+	ROTATE,
+	IDLE,
+	GAMEOVER,
+	LEVELCLEAR,
+	RINGOUT,
+	HEALTHSTABBED,
+	OUTOFSTAMINA,
+	BLANK,
+	SMOOTHROTATE,
+	AFTERATTACKROTATEBULL,
+	AFTERINTERSECTROTATEBULL,
+	MOVESLIDE,
+	MOVESTEPS,
+	MOVEINCURVEPATH,
+	CURVE1
+
+}
+}
