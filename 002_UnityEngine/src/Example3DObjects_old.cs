@@ -140,4 +140,6 @@ public class Example3DObjects_old: MonoBehaviour
 		showarwbtn = true;
 	
 	}
+	
+	public Transform[] obj = new Transform[0];
 }

@@ -2122,7 +2122,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 1;
 					LevelSelection.totalFlags = 1;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2132,7 +2132,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 2;
 					LevelSelection.totalFlags = 2;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2142,7 +2142,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 2;
 					LevelSelection.totalFlags = 2;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2152,7 +2152,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 2;
 					LevelSelection.totalFlags = 2;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2162,7 +2162,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 2;
 					LevelSelection.totalFlags = 2;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2172,7 +2172,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 3;
 					LevelSelection.totalFlags = 3;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2182,7 +2182,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 3;
 					LevelSelection.totalFlags = 3;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2192,7 +2192,8 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 3;
 					LevelSelection.totalFlags = 3;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
+					Application.LoadLevel("InGame");
 				}
 				break;
 			
@@ -2201,7 +2202,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 3;
 					LevelSelection.totalFlags = 3;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2211,7 +2212,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2221,7 +2222,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2231,7 +2232,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2241,7 +2242,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2251,7 +2252,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2261,7 +2262,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 4;
 					LevelSelection.totalFlags = 4;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2271,7 +2272,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2281,7 +2282,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2291,7 +2292,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2301,7 +2302,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2311,7 +2312,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2321,7 +2322,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2331,7 +2332,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2341,7 +2342,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2351,7 +2352,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 5;
 					LevelSelection.totalFlags = 5;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2361,7 +2362,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2371,7 +2372,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2381,7 +2382,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2391,7 +2392,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2401,7 +2402,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2411,7 +2412,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2421,7 +2422,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2431,7 +2432,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2441,7 +2442,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2450,7 +2451,7 @@ public class GUIManagerScript : MonoBehaviour {
 				if(!LevelSelection.healTimePopup1 && !LevelSelection.healTimePopup2)
 				{
 					LevelSelection.flags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2460,7 +2461,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2470,7 +2471,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2480,7 +2481,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2490,7 +2491,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2500,7 +2501,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 6;
 					LevelSelection.totalFlags = 6;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2510,7 +2511,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 7;
 					LevelSelection.totalFlags = 7;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2520,7 +2521,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 7;
 					LevelSelection.totalFlags = 7;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2530,7 +2531,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 7;
 					LevelSelection.totalFlags = 7;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2540,7 +2541,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 7;
 					LevelSelection.totalFlags = 7;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2550,7 +2551,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 7;
 					LevelSelection.totalFlags = 7;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;
@@ -2560,7 +2561,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 					LevelSelection.flags = 8;
 					LevelSelection.totalFlags = 8;
-					HealTimeGUIScript.SharedInstance.CheckDamageValue();
+					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
 				break;

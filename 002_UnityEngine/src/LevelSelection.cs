@@ -1070,7 +1070,7 @@ public class LevelSelection : MonoBehaviour {
 	/// 200, or 160 with the bonus. For levelNo outside 1 to 45, including the starting 0,
 	/// bullDamageValue keeps whatever it held before.
 	/// </summary>
-	public void CheckDamageValue()
+	public static void CheckDamageValue()
 	{
 	if (levelNo >= 1 && levelNo<=9) {
 			if (MainMenuScript.Bonus1Flag) 

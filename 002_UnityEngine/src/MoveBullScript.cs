@@ -1013,7 +1013,7 @@ void Start()
             Run.GetComponent<MeshRenderer>().enabled = false;
             GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CameraFolllow>().enabled = true;
             PlayerAnimationScript.SharedInstance.isPlayer_BackFall = false;
-            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.BACKFALL;
+            PlayerAnimationScript.playerAnimState = PlayerAnimState.BACKFALL;
             CollisionCount = 0;
         }
 
@@ -1028,7 +1028,7 @@ void Start()
             BullSmoothRotate(bullRotationOrbit, 2.5f);
             if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 2.0f) == true)
             {
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.BULLIDLE;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BULLIDLE;
                 // The positive x scale is the normal facing. While turning, the model is mirrored
                 // (negative x) for the turn animation.
                 transform.localScale = new Vector3(1.247201f, 1.247201f, 1.247201f);
@@ -1053,7 +1053,7 @@ void Start()
             else
             {
                 transform.localScale = new Vector3(-1.247201f, 1.247201f, 1.247201f);
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.BOUNDRYTURN;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BOUNDRYTURN;
             }
         }
        
@@ -1150,7 +1150,7 @@ void Start()
             // charge.
             case MoveState.MOVESLIDE:
                 BullAnimationScript.SharedInstance.isBull_Slide = false;
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.SLIDE;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.SLIDE;
 
                 movestate = MoveState.BLANK;
                 break;
@@ -1209,7 +1209,7 @@ void Start()
 
                 CollisionCount = 0;
                 SwipeCount = 0;
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.ATTACK;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.ATTACK;
                 CalculateHealthOfMetador(LevelSelection.bullDamageValue);
 
 
@@ -1245,12 +1245,12 @@ void Start()
                     if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 5.0f) == true)
                     {
                         BullAnimationScript.SharedInstance.isBull_Settle = false;
-                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.SETTLE;
+                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.SETTLE;
                         rotateBullAnim = true;
                     }
                     else
                     {
-                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.BOUNDRYTURN;
+                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BOUNDRYTURN;
                     }
                 }
 
@@ -1276,7 +1276,7 @@ void Start()
                     }
                     else
                     {
-                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.BOUNDRYTURN;
+                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BOUNDRYTURN;
                     }
                 }
                 break;
@@ -1297,7 +1297,7 @@ void Start()
                     }
                     else
                     {
-                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.BOUNDRYTURN;
+                        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BOUNDRYTURN;
                     }
                 }
                 break;
@@ -1338,7 +1338,7 @@ void Start()
     private void AssignForwardState()
     {
         BullAnimationScript.SharedInstance.isBull_Run = false;
-        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.RUN;
+        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.RUN;
         movestate = MoveState.MOVEFORWARD;
     }
 
@@ -2046,7 +2046,7 @@ void Start()
                             {
                                 Farflag1 = true;
                             }
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LanceRightAttack;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.LanceRightAttack;
                             // A lance attack slows the bull to 25 for 3 seconds. SpeedLow then
                             // restores the level speed unless rage is full.
                             speed = 25;
@@ -2056,7 +2056,7 @@ void Start()
                         {
                             LeftFlag = false;
                             isAllowSwipeTrail = true;
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LEFTSWIPE;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.LEFTSWIPE;
                         }
                         // The bull becomes non-kinematic so that physics contact with the player's
                         // collider can fire OnCollisionEnter for this pass.
@@ -2131,12 +2131,12 @@ void Start()
                                 }
                                 speed = 25;
                                 StartCoroutine(SpeedLow(3f));
-                                PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LanceLeftAttack;
+                                PlayerAnimationScript.playerAnimState = PlayerAnimState.LanceLeftAttack;
                             }
                             else
                             {
                                 RightFlag = false;
-                                PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.RIGHTSWIPE;
+                                PlayerAnimationScript.playerAnimState = PlayerAnimState.RIGHTSWIPE;
                             }
                             GameObject.FindGameObjectWithTag("Bull").GetComponent<Rigidbody>().isKinematic = false;
                             correctTap = false;
@@ -2224,7 +2224,7 @@ void Start()
                             LeftFlag = true;
                             RightFlag = false;
                             Debug.Log("leftlag=" + LeftFlag);
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LanceRightAttack;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.LanceRightAttack;
                             // A lance attack cancels any pending slide, so the slide animation
                             // does not cut into the attack.
                             CancelInvoke("PlaySlideAnimation");
@@ -2236,7 +2236,7 @@ void Start()
                             LeftFlag = false;
                             Debug.Log("leftlag=" + LeftFlag);
                             PlayerAnimationScript.SharedInstance.isPlayer_LeftSwipe = false;
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LEFTSWIPE;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.LEFTSWIPE;
 
                         }
                         Debug.Log("dist=" + dist);
@@ -2309,14 +2309,14 @@ void Start()
                             CancelInvoke("PlaySlideAnimation");
                             StartCoroutine(SpeedLow(3f));
 
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.LanceLeftAttack;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.LanceLeftAttack;
                         }
                         else
                         {
                             RightFlag = false;
                             Debug.Log("rightflag=" + RightFlag);
                             PlayerAnimationScript.SharedInstance.isPlayer_RightSwipe = false;
-                            PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.RIGHTSWIPE;
+                            PlayerAnimationScript.playerAnimState = PlayerAnimState.RIGHTSWIPE;
                         }
                         Debug.Log("dist=" + dist);
                         if (dist <= 19.0f && dist > 0.0f)
@@ -3394,7 +3394,7 @@ void Start()
     }
     private void HurtAni()
     {
-        BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.DEATH;
+        BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.DEATH;
 
     }
 
@@ -3595,11 +3595,11 @@ void Start()
                 stopPlayer = true;
                 calculateHealth = false;
                 BullAnimationScript.SharedInstance.isBull_Attack = false;
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.ATTACK;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.ATTACK;
                 PlayerScript.playerstate = PlayerState.STOP;
                 PlayerAnimationScript.SharedInstance.isPlayer_Getup = false;
                 PlayerScript.isTap = false;
-                PlayerAnimationScript.playerAnimState = PlayerAnimationScript.PlayerAnimState.RUNTOIDLE;
+                PlayerAnimationScript.playerAnimState = PlayerAnimState.RUNTOIDLE;
             }
         }
     }
@@ -3653,7 +3653,7 @@ void Start()
             if (!RightColliderScript.deathflag)
             {
                 BullAnimationScript.SharedInstance.isBull_Slide = false;
-                BullAnimationScript.SharedInstance.bullAnimState = BullAnimationScript.BullAnimState.SLIDE;
+                BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.SLIDE;
             }
         }
     }

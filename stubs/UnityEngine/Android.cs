@@ -1,0 +1,41 @@
+// Stand-in for Unity's Java bridge. No Java runs here: each call is logged and answers the default
+// of its type; a call that answers a Java object answers a fresh bridge object, whose calls are
+// logged in turn.
+using System;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class AndroidJavaObject : IDisposable
+	{
+		protected readonly string className;
+
+		public AndroidJavaObject(string className, params object[] args)
+		{
+			this.className = className;
+			Debug.Log("[Java] new " + className + Args(args));
+		}
+
+		static string Args(object[] args) { return "(" + string.Join(", ", (args ?? new object[0]).Select(a => a is AndroidJavaObject j ? j.className : Convert.ToString(a))) + ")"; }
+
+		protected T Answer<T>(string kind, string method, object[] args)
+		{
+			Debug.Log("[Java] " + className + kind + method + Args(args));
+			if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(className + "." + method);
+			return default(T);
+		}
+
+		public void Call(string method, params object[] args) { Answer<object>(".", method, args); }
+		public T Call<T>(string method, params object[] args) { return Answer<T>(".", method, args); }
+		public T Get<T>(string field) { return Answer<T>(".", field, null); }
+		public void CallStatic(string method, params object[] args) { Answer<object>("::", method, args); }
+		public T CallStatic<T>(string method, params object[] args) { return Answer<T>("::", method, args); }
+		public T GetStatic<T>(string field) { return Answer<T>("::", field, null); }
+		public void Dispose() { }
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className) { }
+	}
+}
