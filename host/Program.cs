@@ -1,5 +1,5 @@
 // The start: loads scene 0, runs frames and takes typed commands, one a line:
-//   wait S | click X Y | tap NAME | swipe left|right|up|down | key NAME | screen | quit
+//   wait S | click X Y | tap NAME [X Z] | swipe left|right|up|down | key NAME | screen | quit
 //   touch A B (two objects touch) | online | offline | poll | ad | pause | resume
 // It prints what the game logs (each distinct line once per command, with a count) and, on
 // `screen`, what the last frame drew. Saves go to --save DIR, else $SAVE_DIR, else a temp folder.
@@ -72,9 +72,13 @@ static class Program
 				Frames(2);
 				break;
 			case "tap":
-				GameObject target = GameObject.Find(string.Join(" ", c.Skip(1)));
-				if (target == null) throw new ArgumentException("nothing named " + string.Join(" ", c.Skip(1)) + " is active");
-				Input.PointerDown(480, 320, target);
+				// tap NAME, or tap NAME X Z for a point on it (the ground, say).
+				bool at = c.Length >= 4 && float.TryParse(c[c.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float z) && float.TryParse(c[c.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out float px);
+				string name = string.Join(" ", c.Skip(1).Take(c.Length - (at ? 3 : 1)));
+				GameObject target = Find(name);
+				Vector3? point = null;
+				if (at) point = new Vector3(float.Parse(c[c.Length - 2], CultureInfo.InvariantCulture), target.GetComponent<Collider>().bounds.max.y, float.Parse(c[c.Length - 1], CultureInfo.InvariantCulture));
+				Input.PointerDown(480, 320, target, point);
 				Frames(1);
 				Input.PointerUp(480, 320);
 				Frames(2);
@@ -159,5 +163,7 @@ static class Program
 		Flush();
 		Console.WriteLine("[screen] scene " + Application.loadedLevelName);
 		foreach (string item in Engine.Drawn) Console.WriteLine("  " + item);
+		Console.WriteLine("  Meshes: " + string.Join(", ", Engine.Textured()));
+		Console.WriteLine("  Tappable: " + string.Join(", ", Engine.Tappable()));
 	}
 }

@@ -390,6 +390,12 @@ public partial class MainMenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("Achievment5",0);	
 		}
+		// A bonus bought in an earlier run is in force again.
+		Bonus1Flag = PlayerPrefs.GetInt("Buy1bhonus") == 1;
+		Bonus2Flag = PlayerPrefs.GetInt("Buy2bhonus") == 1;
+		Bonus3Flag = PlayerPrefs.GetInt("Buy3bhonus") == 1;
+		Bonus4Flag = PlayerPrefs.GetInt("Buy4bhonus") == 1;
+		Bonus5Flag = PlayerPrefs.GetInt("Buy5bhonus") == 1;
 			// LanguageSelection 2 sets startflag instead of the language flag.
 			if (PlayerPrefs.GetInt("LanguageSelection")== 2) 
 		{ 

@@ -55,4 +55,70 @@ public partial class MainMenuScript : MonoBehaviour {
 	void ShowSplash()
 	{
 	}
+
+	/// <summary>
+	/// Takes a tap on a menu sign or a bonus button the way LevelSelection.CheckRayCast takes a tap
+	/// on a tile. The back key closes an open page, or else asks whether to quit.
+	/// </summary>
+	void Update()
+	{
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			if (HelpFlag || InstructionFlag || Settingflag) {
+				backKeyPress = true;
+			} else {
+				exitPopup = true;
+			}
+		}
+		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+		RaycastHit hit;
+		if (Input.GetMouseButtonDown (0) && !LoadingFlag && !exitPopup && !StartlanguageFlag && Physics.Raycast (ray, out hit)) {
+			switch (hit.collider.name) {
+			case "PlayGame":
+				playFlag = true;
+				LoadingFlag = true;
+				break;
+			case "Store":
+				storeFlag = true;
+				animation.Play ("Store");
+				MainBonuses.SetActive (true);
+				MainCoins.SetActive (true);
+				Swipe1.SetActive (true);
+				Swipe2.SetActive (true);
+				break;
+			case "Achievements":
+				achieFlag = true;
+				animation.Play ("Acheivements");
+				showAchivement ();
+				break;
+			case "Credits":
+				creditFlag = true;
+				animation.Play ("LevelsAnimation");
+				break;
+			case "Buy2":
+				Buy2Purchase = CanBuyBonus ();
+				break;
+			case "Buy9":
+				Buy9Purchase = CanBuyBonus ();
+				break;
+			case "Buy3":
+				Buy3Purchase = CanBuyBonus ();
+				break;
+			case "Buy1":
+				Buy1Purchase = CanBuyBonus ();
+				break;
+			case "Buy6":
+				Buy6Purchase = CanBuyBonus ();
+				break;
+			}
+		}
+	}
+
+	/// <summary>
+	/// A bonus costs 5000 coins; with fewer the not-enough-coins popup opens instead.
+	/// </summary>
+	bool CanBuyBonus()
+	{
+		buy1popup = PlayerPrefs.GetInt ("TotalSilverCoinBalance") < 5000;
+		return !buy1popup;
+	}
 }

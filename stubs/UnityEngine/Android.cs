@@ -10,11 +10,12 @@ namespace UnityEngine
 	{
 		protected readonly string className;
 
-		public AndroidJavaObject(string className, params object[] args)
+		public AndroidJavaObject(string className, params object[] args) : this(className)
 		{
-			this.className = className;
 			Debug.Log("[Java] new " + className + Args(args));
 		}
+
+		AndroidJavaObject(string className) { this.className = className; }
 
 		static string Args(object[] args) { return "(" + string.Join(", ", (args ?? new object[0]).Select(a => a is AndroidJavaObject j ? j.className : Convert.ToString(a))) + ")"; }
 

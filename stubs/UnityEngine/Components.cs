@@ -347,7 +347,7 @@ namespace UnityEngine
 				Collider c = Input.pointerTarget == null ? null : Live().FirstOrDefault(x => x.gameObject == Input.pointerTarget);
 				if (c == null || (layerMask & (1 << c.gameObject.layer)) == 0) return false;
 				hit.collider = c;
-				hit.point = c.bounds.center;
+				hit.point = Input.pointerPoint ?? c.bounds.center;
 				hit.distance = Vector3.Distance(ray.origin, hit.point);
 				return true;
 			}

@@ -86,6 +86,18 @@ namespace UnityEngine
 
 		public static void Start() { LoadNow(0); }
 
+		// What a tap could hit: active objects with an enabled collider and no hidden renderer.
+		public static IEnumerable<string> Tappable()
+		{
+			return LiveComponents().OfType<Collider>().Where(c => c.enabled && (c.GetComponent<Renderer>() == null || c.GetComponent<Renderer>().enabled)).Select(c => c.name).Distinct();
+		}
+
+		// The meshes the game has given art to, with that art.
+		public static IEnumerable<string> Textured()
+		{
+			return LiveComponents().OfType<Renderer>().Where(r => r.enabled && r.sharedMaterial != null && r.sharedMaterial.mainTexture != null).Select(r => r.name + " [" + r.sharedMaterial.mainTexture.name + "]");
+		}
+
 		// The root objects kept across scene loads.
 		public static IEnumerable<string> Kept() { return objects.Where(g => g.keep && g.transform.parent == null && !g.destroyed).Select(g => g.name); }
 

@@ -23,13 +23,16 @@ namespace UnityEngine
 		internal static bool held, pressed, released, moved, guiClick;
 		internal static Vector2 guiPress, guiRelease;
 		internal static GameObject pointerTarget;
+		internal static Vector3? pointerPoint;
 		static Vector3 pointer, lastPointer;
 		static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 
 		// Host side: screen coordinates with a top-left origin, as GUI uses them.
-		public static void PointerDown(float x, float y, GameObject target)
+		// target: what the pointer is over, and point: where on it (else its middle).
+		public static void PointerDown(float x, float y, GameObject target, Vector3? point = null)
 		{
 			pointerTarget = target;
+			pointerPoint = point;
 			Place(x, y);
 			lastPointer = pointer;
 			held = pressed = true;
@@ -56,6 +59,7 @@ namespace UnityEngine
 			lastPointer = pointer;
 			keys.Clear();
 			if (!held) pointerTarget = null;
+			if (!held) pointerPoint = null;
 		}
 
 		public static Vector3 mousePosition { get { return pointer; } }

@@ -1,0 +1,10 @@
+// The arena scene, "InGame".
+using UnityEngine;
+
+static partial class Scenes
+{
+	static void InGame()
+	{
+		Camera();
+	}
+}
