@@ -233,8 +233,4 @@ static partial class Scenes
 		Add<MusicOnOffScript>(Obj("Music"));
 		Add<StoreScript>(Obj("StoreScript"));
 	}
-
-	static void RegisterPrefabs()
-	{
-	}
 }

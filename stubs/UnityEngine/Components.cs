@@ -375,7 +375,8 @@ namespace UnityEngine
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					Rigidbody ra = all[i].attachedRigidbody, rb = all[j].attachedRigidbody;
-					if (ra == rb || !((ra != null && !ra.isKinematic) || (rb != null && !rb.isKinematic))) continue;
+					// A pair is reported when at least one side has a body (kinematic or not).
+					if (ra == rb || (ra == null && rb == null)) continue;
 					if (all[i].bounds.Intersects(all[j].bounds)) now.Add(new KeyValuePair<Collider, Collider>(all[i], all[j]));
 				}
 			foreach (KeyValuePair<Collider, Collider> p in told) now.Add(p);
