@@ -73,7 +73,6 @@ static partial class Scenes
 		bull.AddComponent<NavMeshAgent>();
 		Mesh("Bull_RigFINA_new_Bull", bull);
 		MoveBullScript move = Add<MoveBullScript>(bull);
-		move.enabled = false;
 		move.BullTexture = Textures("Black", "White", "blacknwhite", "RedBull", "Brown");
 		move.BullHUDBoxTexture = Textures("BullBox1", "BullBox2", "BullBox3", "BullBox4", "BullBox5");
 		move.headcollider = Obj("headcollider", bull).transform;
@@ -186,7 +185,11 @@ static partial class Scenes
 		Engine.Prefabs["Prefab/Arrow"] = go => go.AddComponent<MeshRenderer>();
 		Engine.Prefabs["Prefab/Arrow1"] = go => go.AddComponent<MeshRenderer>();
 		Engine.Prefabs["Point"] = go => go.AddComponent<MeshRenderer>();
-		Engine.Prefabs["CoinReward"] = go => go.AddComponent<EffectDestroy>();
+		Engine.Prefabs["CoinReward"] = go =>
+		{
+			go.AddComponent<MeshRenderer>().sharedMaterial.mainTexture = Art<Texture2D>("CoinReward");
+			go.AddComponent<EffectDestroy>();
+		};
 	}
 
 	// A pickup lying in the ring: the matador takes it by running into it.

@@ -1,6 +1,6 @@
 // The start: loads scene 0, runs frames and takes typed commands, one a line:
 //   wait S | click X Y | tap NAME [X Z] | swipe left|right|up|down | key NAME | screen | quit
-//   touch A B (two objects touch) | online | offline | poll | ad | pause | resume
+//   touch A B (two objects touch) | online | offline | poll | ad | reward N | pause | resume
 // It prints what the game logs (each distinct line once per command, with a count) and, on
 // `screen`, what the last frame drew. Saves go to --save DIR, else $SAVE_DIR, else a temp folder.
 using System;
@@ -106,6 +106,11 @@ static class Program
 				GameObject.Find("AdmofiAndroidManager")?.SendMessage("onAdmAdReadyInterstitial", "");
 				Frames(1);
 				break;
+			case "reward":
+				// Pokkt's native side pays a video's coins to its bridge object by name.
+				Find("PokketDemo").SendMessage("coinsResponseListener", c[1]);
+				Frames(1);
+				break;
 			case "pause": Engine.Pause(true); Frames(1); break;
 			case "resume": Engine.Pause(false); Frames(1); break;
 			default: throw new ArgumentException("unknown command " + c[0]);
@@ -162,6 +167,7 @@ static class Program
 	{
 		Flush();
 		Console.WriteLine("[screen] scene " + Application.loadedLevelName);
+		if (Environment.GetEnvironmentVariable("DBG") != null && Application.loadedLevelName == "InGame") { var ps = UnityEngine.Object.FindObjectOfType(typeof(PlayerScript)) as PlayerScript; Console.WriteLine("DBG ps=" + PlayerScript.playerstate + " setTap=" + ps.setTap + " tapOnce=" + PlayerScript.tapOnce + " isTap=" + PlayerScript.isTap + " hitT=" + BullTarget.SharedInstance.bullHitToTarget + " move=" + MoveBullScript.movestate + " anim=" + BullAnimationScript.SharedInstance.bullAnimState + " bull=" + GameObject.Find("BULL").transform.position + " met=" + GameObject.Find("Metador").transform.position + " lance=" + LanceCollisionScript.LanceCount + "/" + LanceCollisionScript.LanceFlag + " flags=" + LevelSelection.flags + " ts=" + Time.timeScale + " poke=" + PlayerAnimationScript.SharedInstance.PokeFlag + " hp=" + HeroHealth.currentHealthOfPlayer); }
 		foreach (string item in Engine.Drawn) Console.WriteLine("  " + item);
 		Console.WriteLine("  Meshes: " + string.Join(", ", Engine.Textured()));
 		Console.WriteLine("  Tappable: " + string.Join(", ", Engine.Tappable()));

@@ -131,6 +131,8 @@ static partial class Scenes
 		Add<HealTimeGUIScript>(kept);
 		Add<ApplicationController>(Obj("ApplicationController"));
 		Add<Request>(Obj("Request"));
+		Add<AdMobUIManager>(Obj("AdMobUIManager"));
+		Add<AdmofiAndroidManager>(Obj("AdmofiAndroidManager"));
 	}
 
 	// ---- scene 1: the main menu ----

@@ -1640,7 +1640,7 @@ public class GUIManagerScript : MonoBehaviour {
 
 
       		// The post-clear extra depends on the level number. Multiples of 4 (4, 8, 12...) save
-      		// a Kiip moment. Levels 5 and 15 queue a poll, but only when online. All other levels
+      		// a Kiip moment. Levels 5 and 15 queue a poll, but only when online and one is ready. All other levels
       		// show a full-screen ad. Level 20 takes the Kiip branch.
       		if (LevelSelection.levelNo % 4 == 0) 
 				{
@@ -1649,7 +1649,7 @@ public class GUIManagerScript : MonoBehaviour {
 				
 			else if(LevelSelection.levelNo == 5 || LevelSelection.levelNo == 15)
 				{
-					if(Application.internetReachability != NetworkReachability.NotReachable)
+					if(Application.internetReachability != NetworkReachability.NotReachable && LasStandPollyJoy_Manager.SharedInstance.isPollReadyToshow)
 					{
 						// The coin reward object is removed before the poll is queued. The poll
 						// itself is shown from OnGUI while callPollJoy is set and the device is

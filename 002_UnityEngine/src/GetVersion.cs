@@ -4,7 +4,8 @@ using LitJson;
 
 public class GetVersion : HttpResponseHandler{
     private static GetVersion getVersion;
-    private static string versionUrl = "http://version-server.example:8080/MadCar/getVersionMadCar.jsp";
+    // VERSION_URL, when set, points the check at another server (this machine's, say).
+    private static string versionUrl = System.Environment.GetEnvironmentVariable("VERSION_URL") ?? "http://version-server.example:8080/MadCar/getVersionMadCar.jsp";
     /// <summary>
     /// Sends the current version number to the version server and lets this handler pick the update
     /// screen from the reply.

@@ -664,6 +664,17 @@ public partial class MainMenuScript : MonoBehaviour
 
 				}
 
+		// Update prompt from the version check. Update accepts it; a normal update can also be put
+		// off, a forced one cannot.
+		if (uistate != UiState.BLANK && !isUpdate) {
+			GUI.DrawTexture (new Rect (220, 183, 540, 307), UpdateBG);
+			if (GUI.Button (new Rect (500, 358, 227, 82), "", UpdateStyle)) {
+				isUpdate = true;
+			}
+			if (uistate == UiState.NORMALUPDATE && GUI.Button (new Rect (251, 358, 227, 82), "", exitBtnstyle)) {
+				uistate = UiState.BLANK;
+			}
+		}
 		// Loading screen. The bull model is instantiated only once, guarded by Only.
 		if (LoadingFlag) {
 						if (!Only) {

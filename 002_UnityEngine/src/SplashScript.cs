@@ -8,6 +8,7 @@ public class SplashScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		AutoInterface.intAds();
 		StartCoroutine(WaitForSomeTime());
 	}
 	
