@@ -167,7 +167,6 @@ static class Program
 	{
 		Flush();
 		Console.WriteLine("[screen] scene " + Application.loadedLevelName);
-		if (Environment.GetEnvironmentVariable("DBG") != null && Application.loadedLevelName == "InGame") { var ps = UnityEngine.Object.FindObjectOfType(typeof(PlayerScript)) as PlayerScript; Console.WriteLine("DBG ps=" + PlayerScript.playerstate + " setTap=" + ps.setTap + " tapOnce=" + PlayerScript.tapOnce + " isTap=" + PlayerScript.isTap + " hitT=" + BullTarget.SharedInstance.bullHitToTarget + " move=" + MoveBullScript.movestate + " anim=" + BullAnimationScript.SharedInstance.bullAnimState + " bull=" + GameObject.Find("BULL").transform.position + " met=" + GameObject.Find("Metador").transform.position + " lance=" + LanceCollisionScript.LanceCount + "/" + LanceCollisionScript.LanceFlag + " flags=" + LevelSelection.flags + " ts=" + Time.timeScale + " poke=" + PlayerAnimationScript.SharedInstance.PokeFlag + " hp=" + HeroHealth.currentHealthOfPlayer); }
 		foreach (string item in Engine.Drawn) Console.WriteLine("  " + item);
 		Console.WriteLine("  Meshes: " + string.Join(", ", Engine.Textured()));
 		Console.WriteLine("  Tappable: " + string.Join(", ", Engine.Tappable()));

@@ -37,6 +37,11 @@ public class LanceCollisionScript : MonoBehaviour
 		LanceCount++;
 		LanceTotal++;
 		LanceFlag = true;
+		// The tutorial's next step teaches the poke.
+		if (MoveBullScript.SharedInstance.tempTutorial == 0)
+		{
+			MoveBullScript.SharedInstance.lancePickup = true;
+		}
 		Destroy(gameObject);
 	}
 }

@@ -2687,6 +2687,8 @@ void Start()
     /// </summary>
     private void RunPopup()
     {
+        // The first evade has been taught; later passes teach both sides.
+        onlyOnceEvade = true;
         lanceCollectPopup = false;
         isAllowSwipeTrail = true;
 

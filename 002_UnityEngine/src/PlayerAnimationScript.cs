@@ -564,6 +564,10 @@ public class PlayerAnimationScript : MonoBehaviour {
 			if (MoveBullScript.SharedInstance.reduceStamina)
 			{
 				HeroHealth.SharedInstance.currentStamina = HeroHealth.SharedInstance.currentStamina - 1;
+				if (HeroHealth.SharedInstance.currentStamina <= 0)
+				{
+					MoveBullScript.levelFailOutOfStaminaFlag = true;
+				}
 				
 				MoveBullScript.SharedInstance.reduceStamina = false;
 				

@@ -27,6 +27,13 @@ public class RightColliderScript : MonoBehaviour
 		}
 		if (LevelSelection.flags == 0 && !LanceCollectedFlag)
 		{
+			// The tutorial shows its own last step, after the poke's, before the level is won.
+			MoveBullScript bull = MoveBullScript.SharedInstance;
+			if (bull.tempTutorial == 0 && !bull.showNextLevel)
+			{
+				bull.levelClearPopup = !bull.pokePopupFlag;
+				return;
+			}
 			LanceCollectedFlag = true;
 			deathflag = true;
 			cancleflag = true;
@@ -53,6 +60,10 @@ public class RightColliderScript : MonoBehaviour
 		}
 		LancePoke = true;
 		PlayerPrefs.SetInt("LancePokeCount", PlayerPrefs.GetInt("LancePokeCount") + 1);
+		if (MoveBullScript.SharedInstance.tempTutorial == 0)
+		{
+			MoveBullScript.SharedInstance.pokePopupFlag = true;
+		}
 		LanceCollisionScript.LanceCount--;
 		if (LanceCollisionScript.LanceCount == 0)
 		{
