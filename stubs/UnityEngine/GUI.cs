@@ -80,7 +80,7 @@ namespace UnityEngine
 			return new Rect(a.x, a.y, b.x - a.x, b.y - a.y);
 		}
 
-		static void Record(string kind, Rect r, string what) { Engine.Drawn.Add(kind + " " + what + " at " + ToScreen(r)); }
+		static void Record(string kind, Rect r, string what) { Engine.Drawn.Add(kind + " " + what.Replace("\n", "\\n") + " at " + ToScreen(r)); }
 
 		// True once a frame, for the first control that holds both the press and the release.
 		static bool Clicked(Rect r)
