@@ -125,10 +125,10 @@ public class HealTimeDemo : MonoBehaviour
 		if (PlayerPrefs.GetInt ("Timer3") == 1) {
 			start3 = Convert.ToDateTime (PlayerPrefs.GetString (saveTime3));
 			// Remaining time is the full duration minus the time since the start. For example, a
-			// duration of 1h with 20 minutes elapsed leaves 40m, which is 2400 seconds, before
-			// MainMenuScript.timeDiffernce is subtracted.
+			// duration of 1h with 20 minutes elapsed leaves 40m, which is 2400 seconds. The start
+			// is a saved clock time, so time spent away is already counted.
 			diff3 = MAX_DUR3 - (DateTime.Now- start3);
-			newSec =diff3.TotalSeconds-MainMenuScript.timeDiffernce;
+			newSec =diff3.TotalSeconds;
 			// Clamped at zero so a countdown that has run out shows 00h:00m:00s rather than a
 			// negative time.
 			newSec=(newSec<0)?0:newSec;
