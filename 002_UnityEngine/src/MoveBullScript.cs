@@ -861,6 +861,9 @@ void Start()
 
      public void InitializeMoveBullScriptFlag()
     {
+        // A replayed level starts without the last one's result screen.
+        levelFailStabbedFlag = false;
+        levelFailRingOutFlag = false;
         dontGetup = false;
         onlyOnceHealthStabbed = false;
         bullstartPos = false;

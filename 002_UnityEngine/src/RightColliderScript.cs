@@ -13,8 +13,12 @@ public class RightColliderScript : MonoBehaviour
 	public static bool cancleflag;
 	public static bool LancePoke;
 
+	// A level starts afresh: the last one's result does not carry over.
 	void Start()
 	{
+		LanceCollectedFlag = false;
+		gameClear = false;
+		deathflag = false;
 		LancePoke = false;
 	}
 
