@@ -11,6 +11,9 @@ using System.Linq;
 using System.Threading;
 using UnityEngine;
 
+// The tests drive a few scenes in their own process through this scene table.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 static class Program
 {
 	static readonly List<string> logLines = new List<string>();

@@ -1,0 +1,98 @@
+// Rules the jobs rest on, run in this process through the game's own scripts; one class, so
+// these tests never share the game's static state at the same time.
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class InProcessTests
+{
+	[Theory]
+	[InlineData(1, false, 50)]
+	[InlineData(9, true, 40)]
+	[InlineData(10, false, 200)]
+	[InlineData(27, true, 640)]
+	[InlineData(36, false, 3200)]
+	[InlineData(45, true, 10240)]
+	public void BullDamageRisesFourfoldEveryNineLevelsAndTheFirstBonusTakesAFifthOff(int level, bool bonus, int damage)
+	{
+		LevelSelection.levelNo = level;
+		MainMenuScript.Bonus1Flag = bonus;
+		LevelSelection.CheckDamageValue();
+		MainMenuScript.Bonus1Flag = false;
+		Assert.Equal(damage, LevelSelection.bullDamageValue);
+	}
+
+	[Fact]
+	public void HitsStopAtZeroAndPacksStopAtTheirLimits()
+	{
+		GameObject go = new GameObject("hero");
+		HeroHealth hero = go.AddComponent<HeroHealth>();
+		HeroHealth.currentBaseHealthOfPlayer = 300;
+		HeroHealth.currentHealthOfPlayer = 120;
+		Assert.Equal(70f, hero.CalculateHeroHealth(50));
+		Assert.Equal(0f, hero.CalculateHeroHealth(800));
+		HeroHealth.currentHealthOfPlayer = 280;
+		Assert.Equal(50f, hero.CalculateHealthBoostValue(50));
+		Assert.Equal(300f, HeroHealth.currentHealthOfPlayer);
+		hero.totalStamina = 25;
+		hero.currentStamina = 10;
+		Assert.Equal(25f, hero.MetadorStaminBoostValue(20));
+		Object.DestroyImmediate(go);
+	}
+
+	[Fact]
+	public void SavedHealthIsReadBack()
+	{
+		string folder = Directory.CreateTempSubdirectory().FullName;
+		GameObject go = new GameObject("kept");
+		go.AddComponent<HealTimeGUIScript>().amtToIncrease = 1;
+		HealTimeDemo.persistentPath = folder;
+		HealTimeDemo.SaveData(300, 123);
+		HeroHealth.currentHealthOfPlayer = 0;
+		HealTimeGUIScript.reference.amtToIncrease = 0;
+		HealTimeDemo.ReadData();
+		Assert.Equal(123f, HeroHealth.currentHealthOfPlayer);
+		Assert.Equal(300f, HeroHealth.currentBaseHealthOfPlayer);
+		Assert.Equal(1f, HealTimeGUIScript.reference.amtToIncrease);
+		Object.DestroyImmediate(go);
+	}
+
+	[Fact]
+	public void TheCoinIconSlidesInToItsPlace()
+	{
+		Time.timeScale = 1;
+		GameObject go = new GameObject("tweens");
+		LeanTweenManager tweens = go.AddComponent<LeanTweenManager>();
+		tweens.LeanTweens("HUD");
+		Engine.Step();
+		Assert.Equal(1200f, tweens.btnRect[0].rect.x);
+		Engine.Run(1f);
+		Assert.Equal(new Rect(437, 245, 613, 304), tweens.btnRect[0].rect);
+		Object.DestroyImmediate(go);
+	}
+
+	[Fact]
+	public void OutOfStaminaEndsTheLevelAndItsStoreButtonOpensTheStore()
+	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		if (Engine.Scenes.Count == 0) Scenes.Register();
+		Engine.Start();
+		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
+		LevelSelection.levelNo = 3;
+		LevelSelection.flags = LevelSelection.totalFlags = 2;
+		Application.LoadLevel("InGame");
+		Engine.Run(0.5f);
+		HeroHealth.SharedInstance.currentStamina = 1;
+		MoveBullScript.SharedInstance.reduceStamina = true;
+		GameObject.Find("Metador").SendMessage("AfterGetup");
+		Engine.Step();
+		Assert.True(MoveBullScript.levelFailOutOfStaminaFlag);
+		Assert.Contains("Button \"\" at (529, 511, 87, 85)", Engine.Drawn);
+		Input.PointerDown(572, 553, null);
+		Engine.Step();
+		Input.PointerUp(572, 553);
+		Engine.Run(0.1f);
+		Assert.Equal("Store", Application.loadedLevelName);
+	}
+}

@@ -1,0 +1,37 @@
+using Xunit;
+
+public class ServiceTests
+{
+	[Fact]
+	public void AdCallsReachTheStandInsAndShowWhatTheNetworksHave()
+	{
+		Play none = Play.Returning().Run(Steps.ToMenu, Steps.ToLevels, "tap Level1", "wait 0.5", "quit");
+		Assert.Contains("[AdMob] createBanner(YOUR_BANNER_AD_UNIT_ID, phone320x50, TopCenter)", none.Output);
+		Assert.Contains("isVideoAvailablePokkt()", none.Output);
+		Assert.Contains("[Vungle] isVideoAvailable() = False", none.Output);
+		Assert.Contains("[AdMob] displayInterstital(): none ready", none.Output);
+		Assert.Contains("com.syrenix.autotest.AutoLaunchService::SettingAds(False)", none.Output);
+
+		Play some = Play.Returning().Run("ad", Steps.ToMenu, "ad", Steps.ToLevels, "tap Level1", "wait 0.5", "quit");
+		Assert.Contains("[Vungle] displayAdvert(): shown", some.Output);
+		Assert.Contains("onAdmAdReadyInterstitialEvent", some.Output);
+		Assert.Contains("[AdMob] displayInterstital(): shown", some.Output);
+	}
+
+	[Fact]
+	public void PokktsCoinRewardIsAddedToTheBalance()
+	{
+		Play play = Play.Returning().Run(Steps.ToMenu, "reward 25", "quit");
+		Assert.Equal("525", play.Pref("TotalSilverCoinBalance"));
+	}
+
+	[Fact]
+	public void FlurryLogsTheSessionsAndTheLevelsEvents()
+	{
+		Play play = Play.Returning().Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel1, "quit");
+		Assert.Contains("[Flurry] onStartSession(YOUR_FLURRY_API_KEY)", play.Output);
+		Assert.Contains("[Flurry] logEvent(Level1Clear)", play.Output);
+		Assert.Contains("[Flurry] logEvent(No of Moves to Clear level1:1)", play.Output);
+		Assert.DoesNotContain("[Kiip]", play.Output);
+	}
+}
