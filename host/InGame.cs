@@ -1,7 +1,8 @@
 // The arena scene, "InGame", and the prefabs its scripts instantiate. The arena is 170 units
 // across, centred on the origin; its boundary is a ring of four walls with the stands behind them.
-// The matador is drawn five times life size, so the side targets the bull runs to after a pass
-// (25 of his units to either side) lie beyond the boundary, which the bull hits first.
+// The matador is drawn ten times life size, so the side targets the bull runs to after a pass
+// (25 of his units to either side) lie farther than the ring is long: the bull always hits the
+// boundary first.
 using System.Linq;
 using UnityEngine;
 
@@ -28,32 +29,34 @@ static partial class Scenes
 		// The matador, facing the bull across the ring.
 		GameObject metador = Obj("Metador", new Vector3(-1.56f, 0, 24.73051f), null, "Metador");
 		metador.transform.rotation = Quaternion.Euler(0, 180, 0);
-		metador.transform.localScale = Vector3.one * 5;
+		metador.transform.localScale = Vector3.one * 10;
 		Clips(metador, "Run", "Idle", "IdleToRun", "RunToIdle", "LeftSwipe", "RightSwipe", "Fall", "Getup", "left_attack2", "right_attack2");
 		GameObject body = Mesh("matador", metador);
 		body.GetComponent<Renderer>().sharedMaterials = new[] { new Material(), new Material() };
 		GameObject temp = Obj("TempPlayer", metador, "TempPlayer");
-		temp.AddComponent<BoxCollider>().size = new Vector3(0.6f, 1.2f, 0.6f);
+		CapsuleCollider reach = temp.AddComponent<CapsuleCollider>();
+		reach.radius = 0.15f;
+		reach.height = 0.6f;
 		temp.AddComponent<Rigidbody>().isKinematic = true;
 		Obj("TapPoint", metador, "TapPoint");
 		GameObject lance = Mesh("lanceInhand", metador);
 		lance.GetComponent<Renderer>().enabled = false;
-		lance.AddComponent<BoxCollider>().size = new Vector3(1, 1.2f, 1);
+		lance.AddComponent<BoxCollider>().size = new Vector3(0.5f, 0.6f, 0.5f);
 		Add<RightColliderScript>(lance);
-		Vector3[] landings = { new Vector3(0, 0, -1.2f), new Vector3(1, 0, -1), new Vector3(-1, 0, -1), new Vector3(1.2f, 0, 0), new Vector3(-1.2f, 0, 0) };
+		Vector3[] landings = { new Vector3(0, 0, -0.6f), new Vector3(0.5f, 0, -0.5f), new Vector3(-0.5f, 0, -0.5f), new Vector3(0.6f, 0, 0), new Vector3(-0.6f, 0, 0) };
 		for (int i = 0; i < 5; i++)
 		{
 			GameObject cube = Obj("Cube" + (i + 1), landings[i], metador);
-			cube.AddComponent<BoxCollider>().size = Vector3.one * 0.4f;
+			cube.AddComponent<BoxCollider>().size = Vector3.one * 0.2f;
 			Add<CubeCollisionwithbarrel>(cube);
 		}
-		Obj("Sphere", new Vector3(0, 0, -1.6f), metador);
-		Obj("BackFall", new Vector3(0, 0, -1.2f), metador);
+		Obj("Sphere", new Vector3(0, 0, -0.8f), metador);
+		Obj("BackFall", new Vector3(0, 0, -0.6f), metador);
 		Obj("PowerUpEffect", metador);
 		Obj("BullTargetRight", metador, "BullTargetRight");
 		Obj("BullTargetLeft", metador, "BullTargetLeft");
-		Obj("BullTargetRight1", new Vector3(12, 0, -0.8f), metador, "BullTargetRight1");
-		Obj("BullTargetLeft1", new Vector3(-12, 0, -3), metador, "BullTargetLeft1");
+		Obj("BullTargetRight1", new Vector3(25, 0, 5), metador, "BullTargetRight1");
+		Obj("BullTargetLeft1", new Vector3(-25, 0, 5), metador, "BullTargetLeft1");
 		PlayerScript player = Add<PlayerScript>(metador);
 		player.particle = Engine.Prefab("Point");
 		Add<PlayerAnimationScript>(metador);
@@ -68,7 +71,9 @@ static partial class Scenes
 			"Turn_Pose_to Idel(B)", "Bull_R_Hurt", "Bull_L_Hurt", "death", "New_Idel_01", "New_Idel_02", "New_Idel_04", "New_Idel_05");
 		bull.GetComponent<Animation>()["Run"].wrapMode = WrapMode.Loop;
 		bull.GetComponent<Animation>()["Walk"].wrapMode = WrapMode.Loop;
-		bull.AddComponent<BoxCollider>().size = new Vector3(2.4f, 3.2f, 4.8f);
+		CapsuleCollider hide = bull.AddComponent<CapsuleCollider>();
+		hide.radius = 1.6f;
+		hide.height = 3.2f;
 		bull.AddComponent<Rigidbody>();
 		bull.AddComponent<NavMeshAgent>();
 		Mesh("Bull_RigFINA_new_Bull", bull);

@@ -115,5 +115,9 @@ static class Steps
 	public const string Skip = "wait 1\nclick 148 605";
 	// On level 1 without the tutorial: dodge the first charge (tap mode, right side), run to the
 	// lance the broken barrel leaves, dodge the next charge with it.
-	public const string ClearLevel1 = "tap Level1\n" + Skip + "\nwait 6.4\nclick 876 380\nwait 1.7\ntap Ground -19.4 22.07\nwait 5.7\nclick 876 380\nwait 1";
+	// Levels 4 and 5: lure the bull past each far barrel (run beyond it, or to it after a hit),
+	// pick up the lance it leaves, and poke with it.
+	public const string ClearLevel4 = "tap Level4\n" + Skip + "\nwait 6.4\nclick 88 380\nwait 0.8\nclick 607 486\nwait 1.5\ntap Ground 29.6 -66.6\nwait 8.45\nclick 88 380\nwait 1.5\ntap Ground 33.35 -59.59\nwait 8.5\nclick 88 380\nwait 8.5\ntap Ground -33.19 62.58\nwait 10.5\nclick 876 380\nwait 1";
+	public const string ClearLevel5 = "tap Level5\n" + Skip + "\nwait 6.4\nclick 88 380\nwait 0.8\nclick 607 486\nwait 1.5\ntap Ground 6.9 65.6\nwait 6.6\nclick 876 380\nwait 1.2\ntap Ground 19.3 59.12\nwait 11.1\nclick 876 380\nwait 5.65\nclick 88 380\nwait 1.5\ntap Ground 2.7 -43.3\nwait 8.45\nclick 876 380\nwait 1.5\ntap Ground -9.78 -51.63\nwait 8.45\nclick 876 380\nwait 1";
+	public const string ClearLevel1 = "tap Level1\n" + Skip + "\nwait 6.4\nclick 876 380\nwait 1.7\ntap Ground -19.4 22.07\nwait 6\nclick 876 380\nwait 1";
 }

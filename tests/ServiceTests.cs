@@ -34,4 +34,38 @@ public class ServiceTests
 		Assert.Contains("[Flurry] logEvent(No of Moves to Clear level1:1)", play.Output);
 		Assert.DoesNotContain("[Kiip]", play.Output);
 	}
+
+	[Fact]
+	public void KiipSavesAMomentOnEveryFourthLevelsClear()
+	{
+		Play play = Play.Returning(levels: 4).Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel4, "screen", "quit");
+		Assert.True(play.Shows(1, "\"Level Clear\""));
+		Assert.Contains("[Kiip] saveMoment(Victory Over the Bull)", play.Output);
+		Assert.Contains("[Flurry] logEvent(Level4Clear)", play.Output);
+	}
+
+	[Theory]
+	[InlineData("click 390 410", 100)]
+	[InlineData("click 570 410", 0)]
+	public void APollOnLevel5AnsweredAddsACoinRewardSkippedAddsNone(string choice, int reward)
+	{
+		Play offline = Play.Returning(levels: 5).Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel5, "screen", "quit");
+		Assert.True(offline.Shows(1, "\"Level Clear\""));
+		int coins = int.Parse(offline.Pref("TotalSilverCoinBalance"));
+
+		Play play = Play.Returning(levels: 5).Run("online", "poll", Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel5, "screen", choice, "wait 0.5", "screen", "quit");
+		Assert.True(play.Shows(1, "Box \"Poll 1\""));
+		Assert.False(play.Shows(1, "Level Clear"));
+		Assert.True(play.Shows(2, "\"Level Clear\""));
+		Assert.True(play.Shows(2, "CoinReward(Clone) [CoinReward]"));
+		Assert.Equal(coins + reward, int.Parse(play.Pref("TotalSilverCoinBalance")));
+	}
+
+	[Fact]
+	public void WithNoPollTheResultScreenFollowsOnline()
+	{
+		Play play = Play.Returning(levels: 5).Run("online", Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel5, "screen", "quit");
+		Assert.True(play.Shows(1, "\"Level Clear\""));
+		Assert.Contains("PJPollNotAvailable", play.Output);
+	}
 }

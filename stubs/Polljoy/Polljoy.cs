@@ -60,7 +60,8 @@ public class Polljoy : MonoBehaviour
 			runner = new GameObject("Polljoy").AddComponent<Polljoy>();
 			DontDestroyOnLoad(runner.gameObject);
 		}
-		PJPoll poll = offered;
+		// A poll fetched but not shown yet is handed out again.
+		PJPoll poll = offered ?? ready;
 		offered = null;
 		if (poll == null)
 		{

@@ -230,6 +230,13 @@ namespace UnityEngine
 		}
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
+		protected Bounds Round(Vector3 center, float radius, float halfHeight)
+		{
+			Vector3 s = transform.lossyScale;
+			float r = radius * Math.Max(Math.Abs(s.x), Math.Abs(s.z));
+			return new Bounds(transform.TransformPoint(center), new Vector3(2f * r, 2f * halfHeight * Math.Abs(s.y), 2f * r));
+		}
+
 		protected Bounds Box(Vector3 center, Vector3 size)
 		{
 			// The world box around the rotated, scaled local box.
@@ -253,13 +260,14 @@ namespace UnityEngine
 	{
 		public Vector3 center;
 		public float radius = 0.5f;
-		public override Bounds bounds { get { return Box(center, Vector3.one * radius * 2f); } }
+		public override Bounds bounds { get { return Round(center, radius, radius); } }
 	}
+	// Upright: its box does not change as it turns about the vertical.
 	public class CapsuleCollider : Collider
 	{
 		public Vector3 center;
 		public float radius = 0.5f, height = 2f;
-		public override Bounds bounds { get { return Box(center, new Vector3(radius * 2f, height, radius * 2f)); } }
+		public override Bounds bounds { get { return Round(center, radius, height / 2f); } }
 	}
 	// No meshes here: a mesh collider covers the unit cube of its object.
 	public class MeshCollider : Collider
