@@ -144,6 +144,7 @@ public class FlagInitializeScript : MonoBehaviour
 		InstantiateCoins();
 		InstantiateHealthPack();
 		InstantiateShieldPack();
+		InstantiateStaminaPack();
 	}
 	/// <summary>
 	/// Display, Display1, Display2 and Display3 only raise their static flag. The drawing and the
