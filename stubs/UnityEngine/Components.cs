@@ -189,7 +189,7 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool mute, loop, playOnAwake = true;
 		public float volume = 1f, pitch = 1f;
-		public AudioSource audio { get { return this; } }
+		public new AudioSource audio { get { return this; } }
 		float playedFor;
 		bool playing;
 		public bool isPlaying { get { return playing; } }
