@@ -95,4 +95,34 @@ public class InProcessTests
 		Engine.Run(0.1f);
 		Assert.Equal("Store", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void TheLastFlagOfLevel45ShowsTheGameClear()
+	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		if (Engine.Scenes.Count == 0) Scenes.Register();
+		Engine.Start();
+		PlayerPrefs.SetInt("EnglishLang", 1);
+		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
+		LevelSelection.levelNo = 45;
+		LevelSelection.flags = LevelSelection.totalFlags = 8;
+		Application.LoadLevel("InGame");
+		Engine.Run(0.5f);
+		Assert.False(RightColliderScript.gameClear);
+		LevelSelection.flags = 0;
+		Engine.Run(0.1f);
+		Assert.True(RightColliderScript.LanceCollectedFlag && RightColliderScript.gameClear);
+		Assert.Equal(1, PlayerPrefs.GetInt("AllLevelComplete"));
+		// The all-levels achievement comes first; its Great button shows the game clear.
+		Assert.Contains("Button [Great] \"\" at (360, 350, 167, 69)", Engine.Drawn);
+		Input.PointerDown(443, 384, null);
+		Engine.Step();
+		Input.PointerUp(443, 384);
+		Engine.Run(0.1f);
+		Assert.Contains(Engine.Drawn, d => d.StartsWith("Texture Texture/LevelClear/Base at"));
+		// Leave a quiet scene for the tests that follow.
+		Application.LoadLevel("Store");
+		Engine.Step();
+		Time.timeScale = 1;
+	}
 }

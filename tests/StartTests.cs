@@ -27,6 +27,7 @@ public class StartTests
 		Play dead = Play.Returning(health: 0);
 		dead.Run(Steps.ToMenu, "pause", "quit");
 		Assert.Null(dead.Pref("OnKillTime"));
+		Assert.Contains("\"TotalHeroHealth\":\"0\"", dead.Data());
 		Assert.Contains("[quit]", dead.Output);
 	}
 
