@@ -76,11 +76,12 @@ static class Program
 				break;
 			case "tap":
 				// tap NAME, or tap NAME X Z for a point on it (the ground, say).
-				bool at = c.Length >= 4 && float.TryParse(c[c.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float z) && float.TryParse(c[c.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out float px);
-				string name = string.Join(" ", c.Skip(1).Take(c.Length - (at ? 3 : 1)));
-				GameObject target = Find(name);
+				float px = 0, pz = 0;
+				bool at = c.Length >= 4 && float.TryParse(c[c.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out px)
+					& float.TryParse(c[c.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out pz);
+				GameObject target = Find(string.Join(" ", c.Skip(1).Take(c.Length - (at ? 3 : 1))));
 				Vector3? point = null;
-				if (at) point = new Vector3(float.Parse(c[c.Length - 2], CultureInfo.InvariantCulture), target.GetComponent<Collider>().bounds.max.y, float.Parse(c[c.Length - 1], CultureInfo.InvariantCulture));
+				if (at) point = new Vector3(px, target.GetComponent<Collider>().bounds.max.y, pz);
 				Input.PointerDown(480, 320, target, point);
 				Frames(1);
 				Input.PointerUp(480, 320);
