@@ -378,14 +378,16 @@ namespace UnityEngine
 		internal static void Simulate()
 		{
 			List<Collider> all = Live();
+			// Each collider's body and box, worked out once for the frame.
+			Rigidbody[] bodies = all.Select(c => c.attachedRigidbody).ToArray();
+			Bounds[] boxes = all.Select(c => c.bounds).ToArray();
 			HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
-					Rigidbody ra = all[i].attachedRigidbody, rb = all[j].attachedRigidbody;
 					// A pair is reported when at least one side has a body (kinematic or not).
-					if (ra == rb || (ra == null && rb == null)) continue;
-					if (all[i].bounds.Intersects(all[j].bounds)) now.Add(new KeyValuePair<Collider, Collider>(all[i], all[j]));
+					if (bodies[i] == bodies[j] || (bodies[i] == null && bodies[j] == null)) continue;
+					if (boxes[i].Intersects(boxes[j])) now.Add(new KeyValuePair<Collider, Collider>(all[i], all[j]));
 				}
 			foreach (KeyValuePair<Collider, Collider> p in told) now.Add(p);
 			told.Clear();
