@@ -88,7 +88,7 @@ static partial class Scenes
 		return go;
 	}
 
-	// An Animation holding blank clips of the given lengths; the first is its default clip.
+	// An Animation holding blank clips (a second each) of the given names; the first is its default clip.
 	static Animation Clips(GameObject go, params string[] names)
 	{
 		Animation a = go.GetComponent<Animation>() ?? go.AddComponent<Animation>();
