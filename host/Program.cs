@@ -106,6 +106,7 @@ static class Program
 			case "ad":
 				AdMobAndroid.MakeInterstitialAvailable();
 				VungleAndroid.MakeVideoAvailable();
+				AndroidJavaObject.AnswerTrue("isVideoAvailablePokkt");
 				// The Admofi plugin's native side tells its manager object by name.
 				GameObject.Find("AdmofiAndroidManager")?.SendMessage("onAdmAdReadyInterstitial", "");
 				Frames(1);

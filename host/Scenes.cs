@@ -164,9 +164,12 @@ static partial class Scenes
 		Mesh("Bull_Fighter_Text");
 		Sound("ButtonSound");
 
-		// The store's carousels: apparel rows, and the bonus rows with their Buy buttons.
+		// The store's carousels: apparel rows, and the bonus rows with their Buy buttons. Each is
+		// placed so that three of its five rows lie in the band its script draws, one more with
+		// each swipe.
 		Example3DObjects store = Add<Example3DObjects>(Obj("SwipeControl1"));
-		store.minXPos = -6f;
+		store.minXPos = 10.5f;
+		store.maxXPos = 18.6f;
 		store.obj = Enumerable.Range(1, 5).Select(i =>
 		{
 			GameObject row = Mesh("Apparel" + i);
@@ -175,7 +178,8 @@ static partial class Scenes
 			return row.transform;
 		}).ToArray();
 		Example3DBonus bonus = Add<Example3DBonus>(Obj("SwipeControl2"));
-		bonus.minXPos = -12.5f;
+		bonus.minXPos = 10.25f;
+		bonus.maxXPos = 14.25f;
 		bonus.obj = new[] { "Buy2", "Buy9", "Buy3", "Buy1", "Buy6" }.Select((buy, i) =>
 		{
 			GameObject row = Mesh("Bonus" + (i + 1));
@@ -185,7 +189,8 @@ static partial class Scenes
 		}).ToArray();
 		// Achievement rows: the fourth piece of each is its claim button, which holds its label.
 		Example3Achievments achievements = Add<Example3Achievments>(Obj("SwipeControl3"));
-		achievements.minXPos = -12.5f;
+		achievements.minXPos = 10.25f;
+		achievements.maxXPos = 14.25f;
 		string[] claims = { "claimname", "claimname1", "claimname2", "claimname3", "claimname4" };
 		achievements.obj = new[] { 1, 2, 3, 4, 8 }.Select((n, i) =>
 		{
@@ -195,6 +200,7 @@ static partial class Scenes
 				GameObject piece = Mesh("ach" + n + "." + c, row);
 				if (c == 3)
 				{
+					piece.AddComponent<BoxCollider>();
 					Clips(piece, "Claim");
 					Text(claims[i], piece);
 				}

@@ -86,27 +86,38 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ASwipeStepsTheStoreCarousel()
+	public void TheStoreShowsThreeRowsEachSwipeBringsTheNextAndTheBackKeyClosesIt()
 	{
-		Play play = Play.Returning().Run(Steps.ToMenu, "tap Menu_Signs/Store", "wait 1", "screen", "swipe left", "wait 1", "screen", "swipe right", "wait 1", "screen", "quit");
-		Assert.True(play.Shows(1, "Apparel4"));
-		Assert.True(play.Shows(2, "Apparel3"));
-		Assert.False(play.Shows(2, "Apparel4"));
-		Assert.True(play.Shows(3, "Apparel4"));
+		Play play = Play.Returning().Run(Steps.ToMenu, "tap Menu_Signs/Store", "wait 1", "screen", "swipe left", "wait 1", "screen", "swipe left", "wait 1", "screen", "key Escape", "screen", "quit");
+		Assert.True(play.Shows(1, "Apparel3, Apparel4, Apparel5, Buy3, Buy1, Buy6, "));
+		Assert.True(play.Shows(2, "Apparel2, Apparel3, Apparel4, Buy9, Buy3, Buy1, "));
+		Assert.True(play.Shows(3, "Apparel1, Apparel2, Apparel3, Buy2, Buy9, Buy3, "));
+		Assert.False(play.Shows(3, "Button [Setting]"));
+		Assert.True(play.Shows(4, "Button [Setting]"));
+		Assert.False(play.Shows(4, "ExitGame"));
 	}
 
 	[Fact]
-	public void AchievementsShowClaimOrClaimedAndTheCreditsScroll()
+	public void AWonAchievementIsClaimedTheCreditsScrollAndTheBackKeyClosesEach()
 	{
 		Play play = Play.Returning();
-		play.Set("Achievment2", 1);
-		play.Run(Steps.ToMenu, "tap Menu_Signs/Achievements", "wait 1", "screen", "tap Menu_Signs/Credits", "wait 1.5", "screen", "wait 1", "screen", "quit");
+		play.Set("EvadeCnt", 1);
+		play.Run(Steps.ToMenu, "tap Menu_Signs/Achievements", "wait 1", "screen", "swipe left", "swipe left", "wait 1", "tap ach1.3", "tap ach2.3", "screen", "key Escape",
+			"tap Menu_Signs/Credits", "wait 1.5", "screen", "wait 1", "screen", "key Escape", "screen", "quit");
+		Assert.True(play.Shows(1, "ach3, ach3.3, ach4, ach4.3, ach8, ach8.3"));
 		Assert.True(play.Shows(1, "Text claimname \"Claim\""));
-		Assert.True(play.Shows(1, "Text claimname1 \"Claimed\""));
 		Assert.True(play.Shows(1, "\"Achievements\""));
-		string first = play.Screen(2).Single(l => l.Contains("[Creditlist]"));
-		string later = play.Screen(3).Single(l => l.Contains("[Creditlist]"));
+		Assert.True(play.Shows(2, "ach1, ach1.3, ach2, ach2.3, ach3, ach3.3, ach4, ach8"));
+		Assert.True(play.Shows(2, "Text claimname \"Claimed\""));
+		Assert.True(play.Shows(2, "Text claimname1 \"Claim\""));
+		Assert.Equal("1", play.Pref("Achievment1"));
+		Assert.Equal("0", play.Pref("Achievment2"));
+		Assert.False(play.Shows(3, "\"Achievements\""));
+		string first = play.Screen(3).Single(l => l.Contains("[Creditlist]"));
+		string later = play.Screen(4).Single(l => l.Contains("[Creditlist]"));
 		Assert.NotEqual(first, later);
+		Assert.False(play.Shows(5, "Creditlist"));
+		Assert.True(play.Shows(5, "Button [Setting]"));
 	}
 
 	[Fact]

@@ -13,7 +13,7 @@ public class ServiceTests
 		Assert.Contains("com.syrenix.autotest.AutoLaunchService::SettingAds(False)", none.Output);
 
 		Play some = Play.Returning().Run("ad", Steps.ToMenu, "ad", Steps.ToLevels, "tap Level1", "wait 0.5", "quit");
-		Assert.Contains("[Vungle] displayAdvert(): shown", some.Output);
+		Assert.Contains("PokktManagerHandler.instance.getVideo()", some.Output);
 		Assert.Contains("onAdmAdReadyInterstitialEvent", some.Output);
 		Assert.Contains("[AdMob] displayInterstital(): shown", some.Output);
 	}

@@ -51,12 +51,13 @@ public class StartTests
 		});
 		Play play = Play.Returning();
 		play.Env["VERSION_URL"] = "http://127.0.0.1:" + port + "/version";
-		play.Run(Steps.ToMenu, "screen", "click 364 399", "screen", "quit");
+		play.Run(Steps.ToMenu, "screen", "click 364 399", "screen", "tap Menu_Signs/PlayGame", "wait 0.5", "screen", "quit");
 		listener.Stop();
 		Assert.Equal("currentVersion=1%2C0%2C0", posted);
 		Assert.True(play.Shows(1, "Texture Texture/Exit/Update at (220, 183, 540, 307)"));
 		Assert.Equal(canPutOff, play.Shows(1, "at (251, 358, 227, 82)"));
 		Assert.Equal(!canPutOff, play.Shows(2, "Texture/Exit/Update"));
+		Assert.Equal(canPutOff, play.Shows(3, "Loading. . ."));
 	}
 
 	[Fact]

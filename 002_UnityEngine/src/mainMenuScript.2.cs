@@ -57,21 +57,24 @@ public partial class MainMenuScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Takes a tap on a menu sign or a bonus button the way LevelSelection.CheckRayCast takes a tap
-	/// on a tile. The back key closes an open page, or else asks whether to quit.
+	/// Takes a tap on a menu sign, a bonus button or an achievement's claim button the way
+	/// LevelSelection.CheckRayCast takes a tap on a tile; none while the update popup is up. The
+	/// back key closes an open page, or else asks whether to quit.
 	/// </summary>
 	void Update()
 	{
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			if (HelpFlag || InstructionFlag || Settingflag) {
 				backKeyPress = true;
+			} else if (storeFlag || achieFlag || creditFlag) {
+				ClosePage ();
 			} else {
 				exitPopup = true;
 			}
 		}
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		RaycastHit hit;
-		if (Input.GetMouseButtonDown (0) && !LoadingFlag && !exitPopup && !StartlanguageFlag && Physics.Raycast (ray, out hit)) {
+		if (Input.GetMouseButtonDown (0) && !LoadingFlag && !exitPopup && !StartlanguageFlag && (uistate == UiState.BLANK || isUpdate) && Physics.Raycast (ray, out hit)) {
 			switch (hit.collider.name) {
 			case "PlayGame":
 				playFlag = true;
@@ -109,8 +112,56 @@ public partial class MainMenuScript : MonoBehaviour {
 			case "Buy6":
 				Buy6Purchase = CanBuyBonus ();
 				break;
+			case "ach1.3":
+				Claim ("EvadeCnt", "Achievment1");
+				break;
+			case "ach2.3":
+				Claim ("coincnt", "Achievment2");
+				break;
+			case "ach3.3":
+				Claim ("pokecnt", "Achievment3");
+				break;
+			case "ach4.3":
+				Claim ("bulldwn", "Achievment4");
+				break;
+			case "ach8.3":
+				Claim ("levelcomp", "Achievment5");
+				break;
 			}
 		}
+	}
+
+	/// <summary>
+	/// An achievement won in play (GUIManagerScript sets its key to 1) is claimed; one not won
+	/// stays to claim.
+	/// </summary>
+	void Claim(string won, string achievment)
+	{
+		if (PlayerPrefs.GetInt (won) == 1) {
+			PlayerPrefs.SetInt (achievment, 1);
+			showAchivement ();
+		}
+	}
+
+	/// <summary>
+	/// Leaves the store, achievements or credits: the clips that stopped on the page are rewound
+	/// and play again next time, and the menu's own buttons come back.
+	/// </summary>
+	void ClosePage()
+	{
+		storeFlag = false;
+		achieFlag = false;
+		creditFlag = false;
+		showachievment = false;
+		CreditboardStart = false;
+		MainBonuses.SetActive (false);
+		MainCoins.SetActive (false);
+		Swipe1.SetActive (false);
+		Swipe2.SetActive (false);
+		animation["Store"].speed = 1.0f;
+		animation["Acheivements"].speed = 1.0f;
+		animation["LevelsAnimation"].speed = 1.0f;
+		animation.Stop ();
 	}
 
 	/// <summary>

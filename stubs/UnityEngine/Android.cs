@@ -1,7 +1,8 @@
 // Stand-in for Unity's Java bridge. No Java runs here: each call is logged and answers the default
-// of its type; a call that answers a Java object answers a fresh bridge object, whose calls are
-// logged in turn.
+// of its type, or true where the host says the Java side would; a call that answers a Java object
+// answers a fresh bridge object, whose calls are logged in turn.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -9,6 +10,10 @@ namespace UnityEngine
 	public class AndroidJavaObject : IDisposable
 	{
 		protected readonly string className;
+		static readonly HashSet<string> answeredTrue = new HashSet<string>();
+
+		// The Java side answers true to this method from now on (an ad network has a video to give).
+		public static void AnswerTrue(string method) { answeredTrue.Add(method); }
 
 		public AndroidJavaObject(string className, params object[] args) : this(className)
 		{
@@ -23,6 +28,7 @@ namespace UnityEngine
 		{
 			Debug.Log("[Java] " + className + kind + method + Args(args));
 			if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(className + "." + method);
+			if (typeof(T) == typeof(bool) && answeredTrue.Contains(method)) return (T)(object)true;
 			return default(T);
 		}
 
