@@ -1,11 +1,5 @@
 // Stand-in for the Admofi plugin's placement enum; AdmofiAndroid hands its int value to Java.
 public enum AdmofiAdPlacement
 {
-	TopLeft,
-	TopCenter,
-	TopRight,
-	Centered,
-	BottomLeft,
-	BottomCenter,
-	BottomRight
+	BottomCenter = 5
 }

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum LeanTweenType { linear, easeOutExpo, easeInOutExpo, easeOutElastic }
+public enum LeanTweenType { easeOutExpo, easeInOutExpo, easeOutElastic }
 
 public class LTRect
 {

@@ -2,9 +2,9 @@
 // logged, and no interstitial is ever ready unless the host or a test makes one available.
 using UnityEngine;
 
-public enum AdMobAndroidAd { phone320x50, tablet300x250, tablet468x60, tablet728x90, smartBanner }
+public enum AdMobAndroidAd { phone320x50 }
 
-public enum AdMobAdPlacement { TopLeft, TopCenter, TopRight, Centered, BottomLeft, BottomCenter, BottomRight }
+public enum AdMobAdPlacement { TopCenter }
 
 public static class AdMobAndroid
 {

@@ -17,8 +17,6 @@ namespace UnityEngine
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
 	public class Font : Object { }
-	public class Mesh : Object { }
-	public class Shader : Object { }
 
 	public class Material : Object
 	{
@@ -66,7 +64,6 @@ namespace UnityEngine
 		}
 	}
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
 
 	public class TextMesh : Component
 	{
@@ -109,14 +106,12 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 		public bool enabled;
 		public float length { get { return clip.length; } }
-		public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
 		public float normalizedSpeed { get { return length > 0f ? speed / length : speed; } set { speed = value * length; } }
 	}
 
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		public bool playAutomatically = true;
 		public WrapMode wrapMode;
 		readonly List<AnimationState> states = new List<AnimationState>();
 
@@ -127,7 +122,6 @@ namespace UnityEngine
 			if (this.clip == null) this.clip = clip;
 		}
 		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
-		public int GetClipCount() { return states.Count; }
 		public bool isPlaying { get { return states.Any(s => s.enabled); } }
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
 
@@ -187,7 +181,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool mute, loop, playOnAwake = true;
+		public bool mute, loop;
 		public float volume = 1f, pitch = 1f;
 		public new AudioSource audio { get { return this; } }
 		float playedFor;
@@ -256,12 +250,6 @@ namespace UnityEngine
 		public Vector3 center, size = Vector3.one;
 		public override Bounds bounds { get { return Box(center, size); } }
 	}
-	public class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		public override Bounds bounds { get { return Round(center, radius, radius); } }
-	}
 	// Upright: its box does not change as it turns about the vertical.
 	public class CapsuleCollider : Collider
 	{
@@ -272,15 +260,12 @@ namespace UnityEngine
 	// No meshes here: a mesh collider covers the unit cube of its object.
 	public class MeshCollider : Collider
 	{
-		public Mesh sharedMesh;
-		public bool convex;
 		public override Bounds bounds { get { return Box(Vector3.zero, Vector3.one); } }
 	}
 
 	public class Rigidbody : Component
 	{
-		public bool isKinematic, useGravity = true;
-		public Vector3 velocity, angularVelocity;
+		public bool isKinematic;
 	}
 
 	public class Collision
@@ -289,7 +274,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
 		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-		public Vector3 relativeVelocity;
 	}
 
 	public class Camera : Behaviour

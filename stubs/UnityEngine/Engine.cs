@@ -19,7 +19,6 @@ namespace UnityEngine
 		public static Action<string> Log = Console.WriteLine;
 		public static event Action<string> SceneLoaded;
 		public static bool QuitRequested;
-		public static int LoadedLevel = -1;
 		public static string LoadedLevelName = "";
 		public static readonly List<string> Drawn = new List<string>();
 
@@ -76,7 +75,6 @@ namespace UnityEngine
 			loading = true;
 			try { Scenes[index].Value(); }
 			finally { loading = false; }
-			LoadedLevel = index;
 			LoadedLevelName = Scenes[index].Key;
 			SceneLoaded?.Invoke(LoadedLevelName);
 			List<MonoBehaviour> waiting = deferred.ToList();

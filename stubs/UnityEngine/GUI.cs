@@ -5,8 +5,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
 	public class GUIStyleState
 	{
@@ -21,8 +19,7 @@ namespace UnityEngine
 		public Font font;
 		public int fontSize;
 		public TextAnchor alignment;
-		public FontStyle fontStyle;
-		public bool wordWrap, richText = true;
+		public bool wordWrap;
 		public GUIStyle() { }
 		public GUIStyle(GUIStyle other)
 		{
@@ -32,20 +29,9 @@ namespace UnityEngine
 			font = other.font;
 			fontSize = other.fontSize;
 			alignment = other.alignment;
-			fontStyle = other.fontStyle;
 			wordWrap = other.wordWrap;
 		}
 		public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
-	}
-
-	public class GUIContent
-	{
-		public string text = "";
-		public Texture image;
-		public GUIContent() { }
-		public GUIContent(string text) { this.text = text; }
-		public GUIContent(Texture image) { this.image = image; }
-		public override string ToString() { return image != null ? image.name : text; }
 	}
 
 	public static class GUI
@@ -98,16 +84,11 @@ namespace UnityEngine
 		public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, Name(style) + "\"" + text + "\""); }
 		public static void Label(Rect r, Texture image) { DrawTexture(r, image); }
 		public static void Label(Rect r, Texture image, GUIStyle style) { DrawTexture(r, image); }
-		public static void Label(Rect r, GUIContent content) { Record("Label", r, "\"" + content + "\""); }
-		public static void Label(Rect r, GUIContent content, GUIStyle style) { Record("Label", r, Name(style) + "\"" + content + "\""); }
 		public static void Box(Rect r, string text) { Record("Box", r, "\"" + text + "\""); }
 		public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, Name(style) + "\"" + text + "\""); }
 		public static void Box(Rect r, Texture image) { DrawTexture(r, image); }
 		public static void Box(Rect r, Texture image, GUIStyle style) { DrawTexture(r, image); }
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, image == null ? "(none)" : image.name); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { DrawTexture(r, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { DrawTexture(r, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) { DrawTexture(r, image); }
 
 		public static bool Button(Rect r, string text) { return Button(r, text, null); }
 		public static bool Button(Rect r, string text, GUIStyle style)
@@ -117,8 +98,6 @@ namespace UnityEngine
 		}
 		public static bool Button(Rect r, Texture image) { return Button(r, image, null); }
 		public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, image == null ? "" : image.name, style); }
-		public static bool Button(Rect r, GUIContent content) { return Button(r, content.ToString(), null); }
-		public static bool Button(Rect r, GUIContent content, GUIStyle style) { return Button(r, content.ToString(), style); }
 		public static bool RepeatButton(Rect r, string text, GUIStyle style)
 		{
 			Record("Button", r, Name(style) + "\"" + text + "\"");
@@ -132,7 +111,6 @@ namespace UnityEngine
 			return Clicked(r) ? !value : value;
 		}
 		public static bool Toggle(Rect r, bool value, Texture image, GUIStyle style) { return Toggle(r, value, image == null ? "" : image.name, style); }
-		public static bool Toggle(Rect r, bool value, GUIContent content, GUIStyle style) { return Toggle(r, value, content.ToString(), style); }
 
 		public static float HorizontalSlider(Rect r, float value, float left, float right) { return HorizontalSlider(r, value, left, right, null, null); }
 		public static float HorizontalSlider(Rect r, float value, float left, float right, GUIStyle slider, GUIStyle thumb)

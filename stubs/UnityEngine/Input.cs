@@ -5,11 +5,10 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Menu = 319 }
+	public enum KeyCode { Escape = 27, LeftArrow = 276 }
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
@@ -67,8 +66,6 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) { return button == 0 && pressed; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && released; }
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
-		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-		public static bool anyKeyDown { get { return keys.Count > 0 || pressed; } }
 
 		public static int touchCount { get { return held || released ? 1 : 0; } }
 		public static Touch GetTouch(int index)

@@ -13,7 +13,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float deltaTime { get { return Engine.deltaTime; } }
 		public static float time { get { return Engine.time; } }
-		public static float fixedDeltaTime = 0.02f;
 		public static int frameCount { get { return Engine.frameCount; } }
 		public static float realtimeSinceStartup { get { return Engine.frameCount * Engine.FrameTime; } }
 	}
@@ -21,12 +20,9 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 960, height = 640;
-		public static int sleepTimeout;
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1; }
-
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum RuntimePlatform { Android = 11 }
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
 	public static class Application
@@ -39,9 +35,7 @@ namespace UnityEngine
 		public static void LoadLevel(int index) { Engine.LoadLevel(index); }
 		public static void LoadLevel(string name) { Engine.LoadLevel(name); }
 		public static string loadedLevelName { get { return Engine.LoadedLevelName; } }
-		public static int loadedLevel { get { return Engine.LoadedLevel; } }
 		public static void Quit() { Engine.Quit(); }
-		public static void OpenURL(string url) { Debug.Log("[Application] OpenURL " + url); }
 	}
 
 	public static class SystemInfo
@@ -101,8 +95,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return Get(key, ""); }
 		public static string GetString(string key, string fallback) { return Get(key, fallback); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { dirty |= Values.Remove(key); }
-		public static void DeleteAll() { Values.Clear(); dirty = true; }
 		public static void Save() { Flush(); }
 	}
 
@@ -140,9 +132,7 @@ namespace UnityEngine
 	{
 		public static void Log(object message) { Engine.Log(message == null ? "Null" : message.ToString()); }
 		public static void Log(object message, Object context) { Log(message); }
-		public static void LogWarning(object message) { Log(message); }
 		public static void LogError(object message) { Log(message); }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 	}
 }

@@ -21,7 +21,6 @@ namespace UnityEngine
 		public string url { get; private set; }
 		public string text { get; private set; }
 		public string error { get; private set; }
-		public bool isDone { get { return task.IsCompleted; } }
 
 		public WWW(string url) : this(url, null) { }
 		public WWW(string url, WWWForm form)
