@@ -98,11 +98,6 @@ namespace UnityEngine
 		}
 		public static bool Button(Rect r, Texture image) { return Button(r, image, null); }
 		public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, image == null ? "" : image.name, style); }
-		public static bool RepeatButton(Rect r, string text, GUIStyle style)
-		{
-			Record("Button", r, Name(style) + "\"" + text + "\"");
-			return enabled && Input.held && ToScreen(r).Contains(Input.guiPress);
-		}
 
 		public static bool Toggle(Rect r, bool value, string text) { return Toggle(r, value, text, null); }
 		public static bool Toggle(Rect r, bool value, string text, GUIStyle style)
