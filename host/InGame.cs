@@ -180,7 +180,7 @@ static partial class Scenes
 			Add<BarrelCollisionScript>(go);
 		};
 		Engine.Prefabs["Prefab/Silvercoin"] = go => Pickup(go).AddComponent<SilverCoinRotate>();
-		Engine.Prefabs["Prefab/HealthBoost"] = go => Pickup(go);
+		Engine.Prefabs["Prefab/HealthBoost"] = go => Pickup(go).AddComponent<HealthBoost>();
 		Engine.Prefabs["Prefab/ShieldBoost"] = go => Pickup(go).AddComponent<ShieldBoost>();
 		Engine.Prefabs["Prefab/StaminaBoost"] = go => Pickup(go).AddComponent<StaminaBoost>();
 		Engine.Prefabs["Prefab/lance_size"] = go => Lance(go).AddComponent<LanceCollisionScript>();

@@ -57,8 +57,20 @@ public class ArenaTests
 	[Fact]
 	public void UnderAShieldAHitCostsNothing()
 	{
-		Play play = Play.Returning(levels: 8).Run(Steps.ToMenu, Steps.ToLevels, "tap Level8", Steps.Skip, "wait 6.4", "click 876 380", "wait 1", HeadOn, "wait 1", "tap Ground -23.62 20.3", "wait 13", "quit");
+		Play play = Play.Returning(levels: 8).Run(Steps.ToMenu, Steps.ToLevels, "tap Level8", Steps.Skip, "wait 6.4", "click 876 380", "wait 1", HeadOn, "wait 1", "tap Ground -23.62 20.3", "wait 13", "screen", "quit");
 		Assert.Contains("PlayMetadorFallAnim", play.Output);
+		Assert.True(play.Shows(1, "Texture Texture/StoreMenu/PowerUps/shield at (858, 523, 30, 30)"));
+		Assert.Contains("\"TotalHeroHealth\":\"300\"", play.Data());
+	}
+
+	[Fact]
+	public void AfterAHitARunOntoAHealthPackHealsFiftyAndShowsItInTheSlot()
+	{
+		Play play = Play.Returning(levels: 6).Run(Steps.ToMenu, Steps.ToLevels, "tap Level6", Steps.Skip, "wait 8", HeadOn, "wait 3", "screen", "tap Ground -27.2 6.7", "wait 2", "screen", "quit");
+		Assert.True(play.Shows(1, "Texture Texture/player/bullBar at (85, 28, 118, 17)"));
+		Assert.True(play.Shows(2, "Texture Texture/player/bullBar at (85, 28, 141, 17)"));
+		Assert.True(play.Shows(2, "Texture Texture/StoreMenu/PowerUps/healthpack at (858, 523, 30, 30)"));
+		Assert.False(play.Shows(2, "HealthBoost(Clone)"));
 		Assert.Contains("\"TotalHeroHealth\":\"300\"", play.Data());
 	}
 

@@ -32,6 +32,7 @@ public class ShieldBoost : MonoBehaviour
 			GameObject.Find("PowerUPSound").audio.Play();
 			GameObject.Find("ShieldSound").audio.Play();
 			MoveBullScript.shieldBoostFlag = true;
+			Tempcheckscript.ShieldPower = true;
 			// The renderer and collider are disabled rather than the object destroyed, because the
 			// object must survive to run the Invoke below.
 			base.gameObject.GetComponent<MeshRenderer>().enabled = false;
@@ -56,6 +57,7 @@ public class ShieldBoost : MonoBehaviour
 	{
 		GameObject.Find("ShieldSound").audio.Stop();
 		MoveBullScript.shieldBoostFlag = false;
+		Tempcheckscript.ShieldPower = false;
 		GameObject.Find("Cylinder1").renderer.enabled = false;
 		GameObject.Find("Cylinder2").renderer.enabled = false;
 		GameObject.Find("Cylinder3").renderer.enabled = false;

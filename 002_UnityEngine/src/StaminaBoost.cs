@@ -25,6 +25,7 @@ public class StaminaBoost : MonoBehaviour
 		if (other.gameObject.tag == "TempPlayer" && HeroHealth.SharedInstance.currentStamina < HeroHealth.SharedInstance.totalStamina)
 		{
 			MoveBullScript.staminBoostFlag = true;
+			Tempcheckscript.StaminaPower = true;
 			UnityEngine.Object.Instantiate(this.StaminaBoostCollectEffect, this.Metador.transform.position, Quaternion.identity);
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
