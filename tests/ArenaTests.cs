@@ -37,9 +37,10 @@ public class ArenaTests
 	{
 		Play play = Play.Returning(levels: 3);
 		play.Set("HVal", 10);
-		play.Run(Level3, Steps.Skip, "wait 6.4", "swipe right", "wait 1", "quit");
+		play.Run(Level3, Steps.Skip, "wait 6.4", "swipe right", "wait 1", HeadOn, "wait 0.5", "screen", "quit");
 		Assert.Contains("getcoin=10", play.Output);
 		Assert.Equal("1", play.Pref("TotalEvadeCount"));
+		Assert.True(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 133, 17)"));
 	}
 
 	[Theory]

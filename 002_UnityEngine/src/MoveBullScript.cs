@@ -2029,6 +2029,7 @@ void Start()
                             tapLR = false;
                         }
                         CollisionCount = 0;
+                        decreaseBullHealth = true;
                         // The coins are awarded before BullAILeft changes bull health, rage and
                         // the next target.
                         AddCoins();
@@ -2115,6 +2116,7 @@ void Start()
                             }
                             showtapText = false;
                             rightBtnPress = true;
+                            decreaseBullHealth = true;
                             AddCoins();
                             BullAIRight();
                             CollisionCount = 0;
@@ -2268,8 +2270,7 @@ void Start()
                                 Debug.Log("tap false");
                                 tapLR = false;
                             }
-                            // Tap dodges start the bull-health countdown here. Swipe dodges do not
-                            // set decreaseBullHealth.
+                            // Tap and swipe dodges alike start the bull-health countdown.
                             decreaseBullHealth = true;
                            
                             AddCoins();
