@@ -94,6 +94,15 @@ public class ArenaTests
 		Assert.Equal("1", play.Pref("LancePokeCount"));
 	}
 
+	[Fact]
+	public void ALanceAttackFarOutsideTheDodgeWindowDoesNotPoke()
+	{
+		Play play = Play.Returning().Run(Steps.ToMenu, Steps.ToLevels, "tap Level1", Steps.Skip, "wait 6.4", "click 876 380", "wait 1.7", "tap Ground -19.4 22.07", "wait 5", "click 876 380", "wait 6", "screen", "quit");
+		Assert.Contains("dist=43.8", play.Output);
+		Assert.False(play.Shows(1, "Level Clear"));
+		Assert.Null(play.Pref("LancePokeCount"));
+	}
+
 	[Theory]
 	[InlineData("click 742 553", "2")]
 	[InlineData("click 254 553", "1")]

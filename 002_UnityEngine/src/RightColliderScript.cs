@@ -56,9 +56,10 @@ public class RightColliderScript : MonoBehaviour
 		Poke(other);
 	}
 
+	// Only an attack made as a dodge in the window pokes; the dodge marks its side.
 	void Poke(Collision other)
 	{
-		if (other.gameObject.tag != "Bull" || !PlayerAnimationScript.SharedInstance.PokeFlag || LancePoke || LanceCollisionScript.LanceCount <= 0)
+		if (other.gameObject.tag != "Bull" || !PlayerAnimationScript.SharedInstance.PokeFlag || LancePoke || LanceCollisionScript.LanceCount <= 0 || !(MoveBullScript.leftBtnPress || MoveBullScript.rightBtnPress))
 		{
 			return;
 		}
