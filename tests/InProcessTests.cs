@@ -97,32 +97,54 @@ public class InProcessTests
 	}
 
 	[Fact]
-	public void TheLastFlagOfLevel45ShowsTheGameClear()
+	public void OnePokePerBarrelOfLevel45ShowsTheGameClear()
 	{
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 		if (Engine.Scenes.Count == 0) Scenes.Register();
 		Engine.Start();
 		PlayerPrefs.SetInt("EnglishLang", 1);
+		PlayerPrefs.SetInt("Levels", 45);
 		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
-		LevelSelection.levelNo = 45;
-		LevelSelection.flags = LevelSelection.totalFlags = 8;
-		Application.LoadLevel("InGame");
+		Application.LoadLevel("LevelSelection");
+		Engine.Step();
+		Input.PointerDown(480, 320, GameObject.Find("Level45"));
+		Engine.Step();
+		Input.PointerUp(480, 320);
 		Engine.Run(0.5f);
 		Assert.False(RightColliderScript.gameClear);
-		LevelSelection.flags = 0;
+		// Each barrel leaves a lance; each lance, used in a dodge, pokes the bull once.
+		Collider lance = GameObject.Find("lanceInhand").GetComponent<Collider>(), bull = GameObject.Find("BULL").GetComponent<Collider>();
+		PlayerAnimationScript.SharedInstance.PokeFlag = MoveBullScript.rightBtnPress = true;
+		foreach (GameObject barrel in GameObject.FindGameObjectsWithTag("Barrel"))
+		{
+			LanceCollisionScript.LanceCount = 1;
+			RightColliderScript.LancePoke = false;
+			Physics.Touch(lance, bull);
+			Engine.Step();
+		}
 		Engine.Run(0.1f);
 		Assert.True(RightColliderScript.LanceCollectedFlag && RightColliderScript.gameClear);
 		Assert.Equal(1, PlayerPrefs.GetInt("AllLevelComplete"));
 		// The all-levels achievement comes first; its Great button shows the game clear.
 		Assert.Contains("Button [Great] \"\" at (360, 350, 167, 69)", Engine.Drawn);
-		Input.PointerDown(443, 384, null);
-		Engine.Step();
-		Input.PointerUp(443, 384);
-		Engine.Run(0.1f);
+		Click(443, 384);
 		Assert.Contains(Engine.Drawn, d => d.StartsWith("Texture Texture/LevelClear/Base at"));
+		// OK, then Replay: the level starts again with a flag for each barrel.
+		Click(504, 437);
+		Click(254, 553);
+		Engine.Run(0.4f);
+		Assert.Equal(GameObject.FindGameObjectsWithTag("Barrel").Length, LevelSelection.totalFlags);
 		// Leave a quiet scene for the tests that follow.
 		Application.LoadLevel("Store");
 		Engine.Step();
 		Time.timeScale = 1;
+	}
+
+	static void Click(float x, float y)
+	{
+		Input.PointerDown(x, y, null);
+		Engine.Step();
+		Input.PointerUp(x, y);
+		Engine.Run(0.1f);
 	}
 }

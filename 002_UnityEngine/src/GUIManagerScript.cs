@@ -2112,9 +2112,9 @@ public class GUIManagerScript : MonoBehaviour {
 		private void CheckLevelNo()
 		{
 			// This table sets the flag count for the level being loaded: level 1 gets 1, levels
-			// 2-5 get 2, 6-9 get 3, 10-15 get 4, 16-24 get 5, 25-39 get 6, 40-44 get 7 and 45 gets
-			// 8. Each case loads the scene only while neither heal-time popup is raised. A level
-			// number outside 1..45 changes nothing.
+			// 2-5 get 2, 6-9 get 3, 10-15 get 4, 16-24 get 5, 25-40 get 6 and 41-45 get 7. Each
+			// case loads the scene only while neither heal-time popup is raised. A level number
+			// outside 1..45 changes nothing.
 			switch(LevelSelection.levelNo)
 			{
 			case 1:
@@ -2509,8 +2509,8 @@ public class GUIManagerScript : MonoBehaviour {
 			case 40:
 				if(!LevelSelection.healTimePopup1 && !LevelSelection.healTimePopup2)
 				{
-					LevelSelection.flags = 7;
-					LevelSelection.totalFlags = 7;
+					LevelSelection.flags = 6;
+					LevelSelection.totalFlags = 6;
 					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}
@@ -2559,8 +2559,8 @@ public class GUIManagerScript : MonoBehaviour {
 			case 45:
 				if(!LevelSelection.healTimePopup1 && !LevelSelection.healTimePopup2)
 				{
-					LevelSelection.flags = 8;
-					LevelSelection.totalFlags = 8;
+					LevelSelection.flags = 7;
+					LevelSelection.totalFlags = 7;
 					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}

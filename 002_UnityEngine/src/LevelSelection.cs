@@ -1182,8 +1182,8 @@ public class LevelSelection : MonoBehaviour {
 				// this case. Called earlier, it would set the previous level's damage value.
 				CheckDamageValue();
 				// Flag targets by level are 1 for level 1, 2 for levels 2 to 5, 3 for 6 to 9, 4
-				// for 10 to 15, 5 for 16 to 24, 6 for 25 to 39, 7 for 40 to 43 and 8 for 44 and
-				// 45. flags and totalFlags always get the same value here.
+				// for 10 to 15, 5 for 16 to 24, 6 for 25 to 40 and 7 for 41 to 45. flags and
+				// totalFlags always get the same value here.
 				flags = 1;
 				totalFlags =1;
 				Application.LoadLevel("InGame");
@@ -1906,8 +1906,8 @@ public class LevelSelection : MonoBehaviour {
 				CheckHealth();
 					if(!healTimePopup1 && !healTimePopup2)
 					{
-					flags = 7;
-					totalFlags =7;
+					flags = 6;
+					totalFlags =6;
 					CheckDamageValue();
 					Application.LoadLevel("InGame");
 					}
@@ -1980,8 +1980,8 @@ public class LevelSelection : MonoBehaviour {
 				CheckHealth();
 					if(!healTimePopup1 && !healTimePopup2)
 					{
-					flags= 8;
-					totalFlags =8;
+					flags= 7;
+					totalFlags =7;
 					CheckDamageValue();
 					Application.LoadLevel("InGame");
 					}
@@ -1998,8 +1998,8 @@ public class LevelSelection : MonoBehaviour {
 				CheckHealth();
 					if(!healTimePopup1 && !healTimePopup2)
 					{
-					flags = 8;
-					totalFlags =8;
+					flags = 7;
+					totalFlags =7;
 					CheckDamageValue();
 					Application.LoadLevel("InGame");
 					}
