@@ -32,14 +32,16 @@ public class LevelSelectionTests
 	[Fact]
 	public void BelowFullHealthATileRaisesTheHealPopupWhoseButtonStartsTheCountdown()
 	{
-		Play play = Play.Returning(levels: 3, health: 297).Run(true, Steps.ToMenu, Steps.ToLevels, "tap Level2", "screen", "click 480 410", "wait 1", "screen", "wait 3", "screen", "tap Level2", "quit");
+		Play play = Play.Returning(levels: 3, health: 294).Run(true, Steps.ToMenu, Steps.ToLevels, "tap Level2", "screen", "click 480 410", "wait 1", "screen", "tap Level2", "wait 3", "click 480 410", "wait 2", "screen", "tap Level2", "quit");
 		Assert.True(play.Shows(1, "Texture HealPopupBG"));
-		Assert.True(play.Shows(1, "\"297/300\""));
-		Assert.True(play.Shows(1, "\"00h:00m:03s\""));
+		Assert.True(play.Shows(1, "\"294/300\""));
+		Assert.True(play.Shows(1, "\"00h:00m:06s\""));
 		Assert.False(play.Shows(1, "RightArw"));
 		Assert.True(play.Shows(2, "Texture Texture/POPUP/healTime"));
 		Assert.True(play.Shows(2, "\"00h:00m:0"));
 		Assert.False(play.Shows(2, "HealPopupBG"));
+		// Raised again while the countdown runs, the popup's button counts down only what is
+		// missing when it is pressed.
 		Assert.False(play.Shows(3, "healTime"));
 		Assert.Equal("0", play.Pref("Timer3"));
 		Assert.Contains("[scene] InGame loaded", play.Output);

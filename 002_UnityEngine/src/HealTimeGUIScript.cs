@@ -52,6 +52,8 @@ public class HealTimeGUIScript : MonoBehaviour
 		GUI.Label(new Rect(420, 290, 120, 50), string.Format("{0:D2}h:{1:D2}m:{2:D2}s", (int)healTime.TotalHours, healTime.Minutes, healTime.Seconds), HealText);
 		if (GUI.Button(new Rect(366, 370, 227, 82), "", HealButton))
 		{
+			// A running countdown heals on while the popup is up: start from what is missing now.
+			healTime = TimeSpan.FromSeconds(Mathf.CeilToInt(HeroHealth.currentBaseHealthOfPlayer - HeroHealth.currentHealthOfPlayer));
 			PlayerPrefs.SetInt("hr", (int)healTime.TotalHours);
 			PlayerPrefs.SetInt("min", healTime.Minutes);
 			PlayerPrefs.SetInt("sec", healTime.Seconds);
