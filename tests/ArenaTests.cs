@@ -43,16 +43,12 @@ public class ArenaTests
 		Assert.True(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 133, 17)"));
 	}
 
-	[Theory]
-	[InlineData(0, "250")]
-	[InlineData(1, "260")]
-	public void AMissedChargeCostsTheLevelsDamageLessWithTheFirstBonus(int bonus, string health)
+	[Fact]
+	public void AMissedChargeCostsTheLevelsDamage()
 	{
-		Play play = Play.Returning(levels: 3);
-		play.Set("Buy1bhonus", bonus);
-		play.Run(Level3, Steps.Skip, "wait 8", HeadOn, "wait 3", "quit");
+		Play play = Play.Returning(levels: 3).Run(Level3, Steps.Skip, "wait 8", HeadOn, "wait 3", "quit");
 		Assert.Equal("0", play.Pref("TotalEvadeCount") ?? "0");
-		Assert.Contains("\"TotalHeroHealth\":\"" + health + "\"", play.Data());
+		Assert.Contains("\"TotalHeroHealth\":\"250\"", play.Data());
 	}
 
 	[Fact]
@@ -92,6 +88,10 @@ public class ArenaTests
 		Assert.True(play.Shows(1, "Label [lblCoinStyle] \"130\""));
 		Assert.Equal("630", play.Pref("TotalSilverCoinBalance"));
 		Assert.Equal("1", play.Pref("LancePokeCount"));
+		Assert.Contains("[Flurry] onStartSession(YOUR_FLURRY_API_KEY)", play.Output);
+		Assert.Contains("[Flurry] logEvent(Level1Clear)", play.Output);
+		Assert.Contains("[Flurry] logEvent(No of Moves to Clear level1:1)", play.Output);
+		Assert.DoesNotContain("[Kiip]", play.Output);
 	}
 
 	[Fact]

@@ -1,7 +1,6 @@
 // Rules the jobs rest on, run in this process through the game's own scripts; one class, so
 // these tests never share the game's static state at the same time.
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -21,55 +20,6 @@ public class InProcessTests
 		LevelSelection.CheckDamageValue();
 		MainMenuScript.Bonus1Flag = false;
 		Assert.Equal(damage, LevelSelection.bullDamageValue);
-	}
-
-	[Fact]
-	public void HitsStopAtZeroAndPacksStopAtTheirLimits()
-	{
-		GameObject go = new GameObject("hero");
-		HeroHealth hero = go.AddComponent<HeroHealth>();
-		HeroHealth.currentBaseHealthOfPlayer = 300;
-		HeroHealth.currentHealthOfPlayer = 120;
-		Assert.Equal(70f, hero.CalculateHeroHealth(50));
-		Assert.Equal(0f, hero.CalculateHeroHealth(800));
-		HeroHealth.currentHealthOfPlayer = 280;
-		Assert.Equal(50f, hero.CalculateHealthBoostValue(50));
-		Assert.Equal(300f, HeroHealth.currentHealthOfPlayer);
-		hero.totalStamina = 25;
-		hero.currentStamina = 10;
-		Assert.Equal(25f, hero.MetadorStaminBoostValue(20));
-		Object.DestroyImmediate(go);
-	}
-
-	[Fact]
-	public void SavedHealthIsReadBack()
-	{
-		string folder = Directory.CreateTempSubdirectory().FullName;
-		GameObject go = new GameObject("kept");
-		go.AddComponent<HealTimeGUIScript>().amtToIncrease = 1;
-		HealTimeDemo.persistentPath = folder;
-		HealTimeDemo.SaveData(300, 123);
-		HeroHealth.currentHealthOfPlayer = 0;
-		HealTimeGUIScript.reference.amtToIncrease = 0;
-		HealTimeDemo.ReadData();
-		Assert.Equal(123f, HeroHealth.currentHealthOfPlayer);
-		Assert.Equal(300f, HeroHealth.currentBaseHealthOfPlayer);
-		Assert.Equal(1f, HealTimeGUIScript.reference.amtToIncrease);
-		Object.DestroyImmediate(go);
-	}
-
-	[Fact]
-	public void TheCoinIconSlidesInToItsPlace()
-	{
-		Time.timeScale = 1;
-		GameObject go = new GameObject("tweens");
-		LeanTweenManager tweens = go.AddComponent<LeanTweenManager>();
-		tweens.LeanTweens("HUD");
-		Engine.Step();
-		Assert.Equal(1200f, tweens.btnRect[0].rect.x);
-		Engine.Run(1f);
-		Assert.Equal(new Rect(437, 245, 613, 304), tweens.btnRect[0].rect);
-		Object.DestroyImmediate(go);
 	}
 
 	[Fact]

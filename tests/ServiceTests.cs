@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class ServiceTests
@@ -26,16 +27,6 @@ public class ServiceTests
 	}
 
 	[Fact]
-	public void FlurryLogsTheSessionsAndTheLevelsEvents()
-	{
-		Play play = Play.Returning().Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel1, "quit");
-		Assert.Contains("[Flurry] onStartSession(YOUR_FLURRY_API_KEY)", play.Output);
-		Assert.Contains("[Flurry] logEvent(Level1Clear)", play.Output);
-		Assert.Contains("[Flurry] logEvent(No of Moves to Clear level1:1)", play.Output);
-		Assert.DoesNotContain("[Kiip]", play.Output);
-	}
-
-	[Fact]
 	public void KiipSavesAMomentOnEveryFourthLevelsClear()
 	{
 		Play play = Play.Returning(levels: 4).Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel4, "screen", "quit");
@@ -49,16 +40,13 @@ public class ServiceTests
 	[InlineData("click 570 410", 0)]
 	public void APollOnLevel5AnsweredAddsACoinRewardSkippedAddsNone(string choice, int reward)
 	{
-		Play offline = Play.Returning(levels: 5).Run(Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel5, "screen", "quit");
-		Assert.True(offline.Shows(1, "\"Level Clear\""));
-		int coins = int.Parse(offline.Pref("TotalSilverCoinBalance"));
-
 		Play play = Play.Returning(levels: 5).Run("online", "poll", Steps.ToMenu, Steps.ToLevels, Steps.ClearLevel5, "screen", choice, "wait 0.5", "screen", "quit");
 		Assert.True(play.Shows(1, "Box \"Poll 1\""));
 		Assert.False(play.Shows(1, "Level Clear"));
 		Assert.True(play.Shows(2, "\"Level Clear\""));
 		Assert.True(play.Shows(2, "CoinReward(Clone) [CoinReward]"));
-		Assert.Equal(coins + reward, int.Parse(play.Pref("TotalSilverCoinBalance")));
+		string earned = play.Screen(2).Single(l => l.Contains("[lblCoinStyle]") && l.EndsWith("at (695, 226, 20, 20)")).Split('"')[1];
+		Assert.Equal(500 + int.Parse(earned) + reward, int.Parse(play.Pref("TotalSilverCoinBalance")));
 	}
 
 	[Fact]
