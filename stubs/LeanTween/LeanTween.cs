@@ -13,8 +13,6 @@ public class LTRect
 	public LTRect(float x, float y, float width, float height) { rect = new Rect(x, y, width, height); }
 	public float x { get { return rect.x; } set { rect.x = value; } }
 	public float y { get { return rect.y; } set { rect.y = value; } }
-	public float width { get { return rect.width; } set { rect.width = value; } }
-	public float height { get { return rect.height; } set { rect.height = value; } }
 }
 
 public class LTDescr

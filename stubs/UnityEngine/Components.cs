@@ -14,7 +14,6 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		public Texture2D() { }
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
 	public class Font : Object { }
 
@@ -37,7 +36,6 @@ namespace UnityEngine
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
 		public void SetTextureScale(string property, Vector2 scale) { mainTextureScale = scale; }
 		public void SetFloat(string property, float value) { floats[property] = value; }
-		public float GetFloat(string property) { return floats.TryGetValue(property, out float v) ? v : 0f; }
 	}
 
 	public class Renderer : Component
@@ -122,7 +120,6 @@ namespace UnityEngine
 			if (this.clip == null) this.clip = clip;
 		}
 		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
-		public bool isPlaying { get { return states.Any(s => s.enabled); } }
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
@@ -136,7 +133,6 @@ namespace UnityEngine
 			return true;
 		}
 		public void CrossFade(string name) { Play(name); }
-		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void Stop() { foreach (AnimationState s in states) Stop(s.name); }
 		public void Stop(string name)
 		{
@@ -188,11 +184,8 @@ namespace UnityEngine
 		bool playing;
 		public bool isPlaying { get { return playing; } }
 		public void Play() { playing = clip != null; playedFor = 0f; }
-		public void Play(ulong delay) { Play(); }
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volume) { }
 
 		internal static void AdvanceAll(float dt)
 		{
@@ -273,7 +266,6 @@ namespace UnityEngine
 		public Collider collider;
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
 	}
 
 	public class Camera : Behaviour
@@ -303,9 +295,6 @@ namespace UnityEngine
 		Vector3 target;
 		bool hasPath;
 		public Vector3 destination { get { return target; } set { target = value; hasPath = true; } }
-		public bool SetDestination(Vector3 point) { destination = point; return true; }
-		public void Stop() { hasPath = false; }
-		public void Resume() { hasPath = true; }
 
 		internal static void AdvanceAll(float dt)
 		{
@@ -329,7 +318,6 @@ namespace UnityEngine
 		public static void Touch(Collider a, Collider b) { told.Add(new KeyValuePair<Collider, Collider>(a, b)); }
 
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, float.PositiveInfinity, -1); }
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { return Raycast(ray, out hit, maxDistance, -1); }
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask)
 		{
 			hit = new RaycastHit();
@@ -355,7 +343,6 @@ namespace UnityEngine
 			return hit.collider != null;
 		}
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { return Raycast(new Ray(origin, direction), out hit, maxDistance, -1); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Raycast(new Ray(origin, direction), out RaycastHit hit, maxDistance, -1); }
 
 		static List<Collider> Live() { return Engine.LiveComponents().OfType<Collider>().Where(c => c.enabled).ToList(); }
 

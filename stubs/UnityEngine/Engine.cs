@@ -393,7 +393,6 @@ namespace UnityEngine
 			invocations.Add(new Invocation { owner = owner, method = method, due = time + delay, repeat = repeat });
 		}
 		internal static void CancelInvoke(MonoBehaviour owner, string method) { invocations.RemoveAll(i => i.owner == owner && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invocations.Any(i => i.owner == owner && i.method == method); }
 
 		static void RunInvocations()
 		{

@@ -80,14 +80,8 @@ namespace UnityEngine
 
 		static string Name(GUIStyle style) { return style == null || style.name == "" ? "" : "[" + style.name + "] "; }
 
-		public static void Label(Rect r, string text) { Record("Label", r, "\"" + text + "\""); }
 		public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, Name(style) + "\"" + text + "\""); }
-		public static void Label(Rect r, Texture image) { DrawTexture(r, image); }
-		public static void Label(Rect r, Texture image, GUIStyle style) { DrawTexture(r, image); }
 		public static void Box(Rect r, string text) { Record("Box", r, "\"" + text + "\""); }
-		public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, Name(style) + "\"" + text + "\""); }
-		public static void Box(Rect r, Texture image) { DrawTexture(r, image); }
-		public static void Box(Rect r, Texture image, GUIStyle style) { DrawTexture(r, image); }
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, image == null ? "(none)" : image.name); }
 
 		public static bool Button(Rect r, string text) { return Button(r, text, null); }
@@ -96,18 +90,14 @@ namespace UnityEngine
 			Record("Button", r, Name(style) + "\"" + text + "\"");
 			return Clicked(r);
 		}
-		public static bool Button(Rect r, Texture image) { return Button(r, image, null); }
 		public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, image == null ? "" : image.name, style); }
 
-		public static bool Toggle(Rect r, bool value, string text) { return Toggle(r, value, text, null); }
 		public static bool Toggle(Rect r, bool value, string text, GUIStyle style)
 		{
 			Record("Toggle", r, Name(style) + (value ? "on " : "off ") + "\"" + text + "\"");
 			return Clicked(r) ? !value : value;
 		}
-		public static bool Toggle(Rect r, bool value, Texture image, GUIStyle style) { return Toggle(r, value, image == null ? "" : image.name, style); }
 
-		public static float HorizontalSlider(Rect r, float value, float left, float right) { return HorizontalSlider(r, value, left, right, null, null); }
 		public static float HorizontalSlider(Rect r, float value, float left, float right, GUIStyle slider, GUIStyle thumb)
 		{
 			Record("Slider", r, Name(slider) + value.ToString("0.##"));
@@ -121,7 +111,6 @@ namespace UnityEngine
 			groups.Push(offset);
 			offset = new Vector2(offset.x + r.x, offset.y + r.y);
 		}
-		public static void BeginGroup(Rect r, GUIStyle style) { BeginGroup(r); }
 		public static void EndGroup() { offset = groups.Count > 0 ? groups.Pop() : Vector2.zero; }
 	}
 }

@@ -29,7 +29,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object o) { Destroy(o, 0f); }
 		public static void Destroy(Object o, float t) { if (o) Engine.Destroy(o, t); }
-		public static void DestroyImmediate(Object o) { if (o) Engine.DestroyNow(o); }
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject go = o as GameObject ?? (o as Component)?.gameObject;
@@ -42,7 +41,6 @@ namespace UnityEngine
 
 		// As in Unity: objects that are active, whether or not the component is enabled.
 		public static Object FindObjectOfType(Type type) { return Engine.ActiveComponents().FirstOrDefault(c => type.IsInstanceOfType(c)); }
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 	}
 
 	public sealed class GameObject : Object
@@ -64,7 +62,6 @@ namespace UnityEngine
 		public Transform transform { get { return (Transform)components[0]; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy { get { return activeSelfFlag && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
 		{
@@ -112,7 +109,6 @@ namespace UnityEngine
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
-		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public static GameObject Find(string name)
@@ -138,20 +134,13 @@ namespace UnityEngine
 		public override string name { get { return go.name; } set { go.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
 		public T GetComponent<T>() where T : class { return go.GetComponent<T>(); }
-		public Component GetComponent(string type) { return go.GetComponent(type); }
 		public T[] GetComponents<T>() where T : class { return go.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() where T : class { return go.GetComponentInChildren<T>(); }
-		public void SendMessage(string method) { go.SendMessage(method); }
-		public void SendMessage(string method, object value) { go.SendMessage(method, value); }
 
 		public Renderer renderer { get { return go.renderer; } }
 		public Animation animation { get { return go.animation; } }
 		public AudioSource audio { get { return go.audio; } }
-		public Collider collider { get { return go.collider; } }
-		public Rigidbody rigidbody { get { return go.rigidbody; } }
-		public Camera camera { get { return go.camera; } }
 	}
 
 	public class Behaviour : Component
@@ -174,15 +163,11 @@ namespace UnityEngine
 		internal bool awoken, started, enabledCalled;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-		public Coroutine StartCoroutine(string method) { return StartCoroutine((IEnumerator)Engine.Call(this, method, null, false)); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, routine); }
-		public void StopCoroutine(string method) { Engine.StopCoroutines(this, method); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 		public void Invoke(string method, float time) { Engine.Invoke(this, method, time, -1); }
 		public void InvokeRepeating(string method, float time, float repeatRate) { Engine.Invoke(this, method, time, repeatRate); }
 		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string method) { Engine.CancelInvoke(this, method); }
-		public bool IsInvoking(string method) { return Engine.IsInvoking(this, method); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 

@@ -13,7 +13,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float deltaTime { get { return Engine.deltaTime; } }
 		public static float time { get { return Engine.time; } }
-		public static int frameCount { get { return Engine.frameCount; } }
 		public static float realtimeSinceStartup { get { return Engine.frameCount * Engine.FrameTime; } }
 	}
 
@@ -89,13 +88,9 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static int GetInt(string key, int fallback) { return Get(key, fallback); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
-		public static float GetFloat(string key, float fallback) { return Get(key, fallback); }
 		public static string GetString(string key) { return Get(key, ""); }
-		public static string GetString(string key, string fallback) { return Get(key, fallback); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void Save() { Flush(); }
 	}
 
 	public static class Resources
@@ -105,7 +100,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
 		public static Object Load(string path) { return Load(path, Guess(path)); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type type)
 		{
 			if (type == typeof(GameObject)) return Engine.Prefab(path);
@@ -131,7 +125,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log(message == null ? "Null" : message.ToString()); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogError(object message) { Log(message); }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}

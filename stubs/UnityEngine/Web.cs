@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
 		public void AddField(string name, string value) { fields.Add(new KeyValuePair<string, string>(name, value)); }
-		public void AddField(string name, int value) { AddField(name, value.ToString()); }
 	}
 
 	public class WWW : IDisposable
