@@ -121,6 +121,10 @@ static partial class Scenes
 		Add<IdleAnimationSCript>(stadiumCamera);
 		GameObject bullCamera = Obj("BullCamera");
 		bullCamera.SetActive(false);
+		StadiumCameraScript intro = Add<StadiumCameraScript>(stadiumCamera);
+		intro.bull = bull;
+		intro.BullCamera = bullCamera;
+		intro.StadiumCamera = stadiumCamera;
 		Clips(Obj("Camera bull follow"), "bull follow animation");
 		Obj("SwipeTrailNinjaCamera").AddComponent<Camera>();
 		Add<Swipe>(Obj("SwipeTrail"));
@@ -129,10 +133,6 @@ static partial class Scenes
 
 		// The level's managers.
 		GameObject manager = Obj("GameManager");
-		StadiumCameraScript intro = Add<StadiumCameraScript>(manager);
-		intro.bull = bull;
-		intro.BullCamera = bullCamera;
-		intro.StadiumCamera = stadiumCamera;
 		Add<FlagInitializeScript>(manager);
 		Add<LeanTweenManager>(manager);
 		GUIManagerScript gui = Add<GUIManagerScript>(manager);

@@ -14,6 +14,7 @@ public class ArenaTests
 		Assert.True(play.Shows(1, "Silvercoin(Clone)"));
 		Assert.False(play.Shows(1, "Texture/HUD/Coins"));
 		Assert.True(play.Shows(2, "Texture Texture/HUD/Coins"));
+		Assert.False(play.Shows(2, "Button [Skip]"));
 		Assert.True(play.Shows(2, "Label [lblCoinStyle] \"3\" at (625, 21, 20, 20)"));
 		Assert.True(play.Shows(3, "\"Strength :\""));
 		Assert.True(play.Shows(3, "Label [Bulldisc1] \"300\""));

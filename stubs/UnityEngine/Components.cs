@@ -176,7 +176,9 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
+		AudioClip current;
+		// A new clip stops the one playing, as in Unity.
+		public AudioClip clip { get { return current; } set { if (value != current) playing = false; current = value; } }
 		public bool mute, loop;
 		public float volume = 1f, pitch = 1f;
 		public new AudioSource audio { get { return this; } }

@@ -401,7 +401,7 @@ namespace UnityEngine
 				if (!invocations.Contains(iv) || time < iv.due) continue;
 				if (iv.repeat > 0f) iv.due += iv.repeat;
 				else invocations.Remove(iv);
-				if (!iv.owner.destroyed && iv.owner.gameObject.activeInHierarchy) Call(iv.owner, iv.method, null, false);
+				if (!iv.owner.destroyed) Call(iv.owner, iv.method, null, false);
 			}
 		}
 
