@@ -29,7 +29,7 @@ public class ArenaTests
 		Assert.Contains("getcoin=10", play.Output);
 		Assert.Equal("1", play.Pref("TotalEvadeCount"));
 		Assert.Equal("10", play.Pref("SilverCoinBalance"));
-		Assert.False(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 141, 17)"));
+		Assert.True(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 134, 17)"));
 		Assert.Contains("\"TotalHeroHealth\":\"300\"", play.Data());
 	}
 
@@ -41,7 +41,7 @@ public class ArenaTests
 		play.Run(Level3, Steps.Skip, "wait 6.4", "swipe right", "wait 1", HeadOn, "wait 0.5", "screen", "quit");
 		Assert.Contains("getcoin=10", play.Output);
 		Assert.Equal("1", play.Pref("TotalEvadeCount"));
-		Assert.True(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 133, 17)"));
+		Assert.True(play.Shows(1, "Texture Texture/player/bluebar at (801, 583, 134, 17)"));
 	}
 
 	[Fact]
@@ -172,11 +172,15 @@ public class ArenaTests
 	[Fact]
 	public void TheTutorialLeadsTheFirstDodgeAndRun()
 	{
-		Play play = new Play().Run("wait 2.5", "click 473 529", "wait 1", Steps.ToLevels, "tap Level1", Steps.Skip, "wait 6", "screen", "click 480 320", "wait 3", "screen", "click 876 380", "wait 1.5", "screen", "click 851 364", "wait 1", "screen", "quit");
+		Play play = new Play().Run("wait 2.5", "click 473 529", "wait 1", Steps.ToLevels, "tap Level1", Steps.Skip, "wait 6", "screen", "click 480 320", "wait 3", "screen", "click 876 380", "wait 1.5", "screen", "click 851 364", "wait 1", "screen",
+			"tap TapPoint1", "wait 11.2", "screen", "wait 0.02", "screen", "quit");
 		Assert.True(play.Shows(1, "\"Tap to\""));
 		Assert.True(play.Shows(2, "\"Tap right\""));
 		Assert.True(play.Shows(3, "\"GREAT!\""));
 		Assert.True(play.Shows(4, "\"Tap anywhere to run \""));
+		// The left/right step starts the arrows blinking once: they blink every 0.4 s, not every frame.
+		Assert.True(play.Shows(5, "\"Tap right/left\""));
+		Assert.True(play.Shows(5, "Button \"\" at (850, 350, 63, 88)") && play.Shows(6, "Button \"\" at (850, 350, 63, 88)"));
 		Assert.NotEqual("1", play.Pref("Level1Tutorial"));
 	}
 }

@@ -46,6 +46,30 @@ public class InProcessTests
 		Assert.Equal("Store", Application.loadedLevelName);
 	}
 
+	[Theory]
+	[InlineData("BullAIRight")]
+	[InlineData("BullAILeft")]
+	public void TheDodgeAfterAFullRageMeterEmptiesIt(string side)
+	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		if (Engine.Scenes.Count == 0) Scenes.Register();
+		Engine.Start();
+		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
+		LevelSelection.levelNo = 3;
+		LevelSelection.flags = LevelSelection.totalFlags = 2;
+		Application.LoadLevel("InGame");
+		Engine.Run(0.5f);
+		MoveBullScript.SharedInstance.rageCount = 5;
+		MoveBullScript.bullRagebarwidth = MoveBullScript.bullrageNewBarwidth = 141;
+		GameObject.Find("BULL").SendMessage(side);
+		Engine.Run(0.1f);
+		Assert.Equal(0, MoveBullScript.SharedInstance.rageCount);
+		Assert.Equal(0f, MoveBullScript.bullRagebarwidth);
+		Application.LoadLevel("Store");
+		Engine.Step();
+		Time.timeScale = 1;
+	}
+
 	[Fact]
 	public void OnePokePerBarrelOfLevel45ShowsTheGameClear()
 	{

@@ -25,13 +25,17 @@ public sealed class AutoInterface
     {
 		 using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		 {
-			  AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+			  using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
 			  using (AndroidJavaClass jcs = new AndroidJavaClass("com.syrenix.autotest.AutoLaunchService"))
 		      {		
 				  // Ad setting and the current activity are handed over before startService.
 				  jcs.CallStatic("SettingAds",isAllowAd);
 				  jcs.CallStatic("SetContext", jo);
 				  jcs.CallStatic("startService"); 
+				  if (serviceObject != null)
+				  {
+					  serviceObject.Dispose();
+				  }
 				  serviceObject = jcs.CallStatic<AndroidJavaObject>("GetInstance");
 				  _isAd = serviceObject.Call<bool>("Set");
 			  }
@@ -44,6 +48,10 @@ public sealed class AutoInterface
         if (serviceObject != null&& serviceObject.Call<bool>("Set"))
         {
             serviceObject.Call ("AdPlaybackStop");
+            serviceObject.Dispose();
+        }
+        else if (serviceObject != null)
+        {
             serviceObject.Dispose();
         }
         

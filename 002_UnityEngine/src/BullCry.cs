@@ -13,7 +13,7 @@ public class BullCry : MonoBehaviour
 	public int colCount = 1;   
 	public float framePerSeconds = 1.2f;
 	public Texture2D spriteTexture;
-	public int depthOfGUI;
+	public int depthOfGUI = -1;
 	private int totalcell;
 	private float width;
 	private float height;
@@ -65,7 +65,7 @@ public class BullCry : MonoBehaviour
 	
 	void OnGUI() 
 	{
-		GUI.depth =-1;
+		GUI.depth =depthOfGUI;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / 1024.0f, Screen.height / 768.0f, 1.0f));
 		GUI.BeginGroup(DisplayCordSprite);
 		GUI.DrawTexture(new Rect(offset.x,offset.y,width,height),spriteTexture);

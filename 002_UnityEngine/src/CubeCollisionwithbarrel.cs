@@ -27,7 +27,7 @@ public class CubeCollisionwithbarrel : MonoBehaviour {
 	void OnCollisionExit(Collision other)
 	{
 		
-		if(other.gameObject.tag=="Barrel")
+		if(other.gameObject.tag=="Barrel" && !GameObject.Find("Metador").GetComponent<PlayerAnimationScript>().MetadorPosition.Contains(gameObject))
 		{
 			GameObject.Find("Metador").GetComponent<PlayerAnimationScript>().MetadorPosition.Add(gameObject);
 		

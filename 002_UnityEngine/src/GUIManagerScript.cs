@@ -1992,7 +1992,7 @@ public class GUIManagerScript : MonoBehaviour {
       			if(GUI.Button(new Rect(211,511,87,85), "", replayBtnStyle))
 
       			{
-        			Destroy(CoinReward);
+        			Destroy(GameObject.Find("CoinReward(Clone)"));
         			IdleAnimationSCript.mapoff = false;
 					HealTimeGUIScript.showLoading  =true;
 					if(LevelSelection.LevelNumber >= PlayerPrefs.GetInt("Levels"))
@@ -2030,7 +2030,7 @@ public class GUIManagerScript : MonoBehaviour {
       			if(GUI.Button(new Rect(699,511, 87, 85), "", levelSelBtnStyle))
 
       			{     
-        			Destroy(CoinReward);
+        			Destroy(GameObject.Find("CoinReward(Clone)"));
         			IdleAnimationSCript.mapoff = false;
 					Okclear=false;
 					LevelSelection.LevelNumber++;
@@ -2451,6 +2451,7 @@ public class GUIManagerScript : MonoBehaviour {
 				if(!LevelSelection.healTimePopup1 && !LevelSelection.healTimePopup2)
 				{
 					LevelSelection.flags = 6;
+					LevelSelection.totalFlags = 6;
 					LevelSelection.CheckDamageValue();
 					Application.LoadLevel("InGame");
 				}

@@ -15,11 +15,11 @@ public partial class MainMenuScript : MonoBehaviour
         // backgrounds use a width of 980, so they run slightly past the right edge.
         GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (Screen.width / 960f, Screen.height / 640f, 1));
             // While startflag is set and the start texture has not been shown, this schedules
-            // StartPage a second later on every OnGUI call. That is why several Invokes can be
-            // pending at once until DontDestroy.IsstartTexture becomes true.
+            // StartPage a second later, once: startflag is cleared as it is scheduled.
             if(startflag && !DontDestroy.IsstartTexture){
             HealTimeGUIScript.showLoading = true;
            Invoke("StartPage",1);
+           startflag = false;
             }
 
 

@@ -1554,8 +1554,9 @@ void Start()
             {
                 bullRagebarwidth = bullRagebarwidth + 1;
             }
-            if (bullRagebarwidth == bullrageNewBarwidth)
+            if (bullRagebarwidth >= bullrageNewBarwidth)
             {
+                bullRagebarwidth = bullrageNewBarwidth;
                 increaseRageBarFlag = false;
             }
         }
@@ -1570,8 +1571,9 @@ void Start()
             {
                 bullRagebarwidth = bullRagebarwidth - 1;
             }
-            if (bullRagebarwidth == bullrageNewBarwidth)
+            if (bullRagebarwidth <= bullrageNewBarwidth)
             {
+                bullRagebarwidth = bullrageNewBarwidth;
                 decreaseRageBarFlag = false;
             }
         
@@ -1587,8 +1589,9 @@ void Start()
             bullBarWidth = bullBarWidth - 1;
 
         }
-        if (bullBarWidth == reduceBullHealth)
+        if (bullBarWidth <= reduceBullHealth)
         {
+            bullBarWidth = reduceBullHealth;
             Debug.Log("bullbarwidht=" + bullBarWidth);
             Debug.Log("bullhealth=" + reduceBullHealth);
 
@@ -2187,7 +2190,8 @@ void Start()
                         {
                             // The arrow visibility flag toggles every 0.4 s. The
                             // onlyOnceRightarwflash latch keeps this from being re-registered on
-                            // each OnGUI call; swipeLeftRight clears it again in DrawTutorial.
+                            // each OnGUI call; swipeLeftRight clears it again in DrawTutorial
+                            // once a tap has stopped an arrow.
                             InvokeRepeating("RightArwFlash", 0, 0.4f);
                             rightArwFlash1 = false;
                             tapLR = true;
@@ -2442,6 +2446,8 @@ void Start()
         {
              rageCount = 0;
              stopRageMeterFlag = true;
+             bullRagebarwidth = 0.0f;
+             bullrageNewBarwidth = 0.0f;
              BullAnimationScript.showRageText = false;
              Invoke("StopRageMeter", 10);
              SpeedIncrement();
@@ -2571,6 +2577,8 @@ void Start()
         {
             rageCount = 0;
             stopRageMeterFlag = true;
+            bullRagebarwidth = 0.0f;
+            bullrageNewBarwidth = 0.0f;
             BullAnimationScript.showRageText = false;
             Invoke("StopRageMeter", 10);
             SpeedIncrement();
@@ -2896,11 +2904,15 @@ void Start()
             }           
         }
 
-        // Clearing onlyOnceRightarwflash lets OnGUI restart the arrow blinking for this step.
+        // Once a tap has stopped an arrow's blinking, clearing onlyOnceRightarwflash lets OnGUI
+        // restart the blinking for this step, once.
         if (swipeLeftRight)
         {
             animation["Run"].speed = 0;
-            onlyOnceRightarwflash = false;
+            if (rightArwFlash1 || leftArwFlash1)
+            {
+                onlyOnceRightarwflash = false;
+            }
             if (MainMenuScript.TapFlag)
             {
                 if (!txtTaptoPoke)
@@ -3553,6 +3565,8 @@ void Start()
                 {
                     rageCount = 0;
                     stopRageMeterFlag = true;
+                    bullRagebarwidth = 0.0f;
+                    bullrageNewBarwidth = 0.0f;
                     BullAnimationScript.showRageText = false;
                     Invoke("StopRageMeter", 10);
 
@@ -3593,6 +3607,8 @@ void Start()
                 {
                     rageCount = 0;
                     stopRageMeterFlag = true;
+                    bullRagebarwidth = 0.0f;
+                    bullrageNewBarwidth = 0.0f;
                     BullAnimationScript.showRageText = false;
                     Invoke("StopRageMeter", 10);
                     SpeedIncrement();

@@ -357,8 +357,8 @@ public class PlayerAnimationScript : MonoBehaviour {
 					break;
 				case PlayerAnimState.GETUP:
 				
-				// dontGetup keeps the player down. With zero health the getup clip is skipped, so
-				// the check below passes at once and leads to game over.
+				// dontGetup keeps the player down until it is cleared. With zero health the getup
+				// clip is skipped, so the check below passes at once and leads to game over.
 				if (!isPlayer_Getup && !MoveBullScript.SharedInstance.dontGetup)
 					{
 						if (!healthStabFlag)
@@ -370,7 +370,7 @@ public class PlayerAnimationScript : MonoBehaviour {
 						isPlayer_Getup = true;
 					}
 					
-					if (!animation.IsPlaying("Getup"))
+					if (!animation.IsPlaying("Getup") && !MoveBullScript.SharedInstance.dontGetup)
 					{
 						if (!healthStabFlag)
 						{

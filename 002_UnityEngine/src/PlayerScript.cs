@@ -114,9 +114,10 @@ public class PlayerScript : MonoBehaviour {
 	/// </summary>
 	public void SetDestination()
 	{
-		// Cleared first so another destination needs a fresh one-second LateTap delay, even when
-		// the ray misses the ground.
+		// Cleared first, with the LateTap calls already queued, so another destination needs a
+		// fresh one-second LateTap delay, even when the ray misses the ground.
 		setTap = false;
+		CancelInvoke("LateTap");
 		PlayerMove++;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if(Physics.Raycast(ray, out hit, float.PositiveInfinity, 1<<8)){

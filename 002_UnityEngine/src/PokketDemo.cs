@@ -48,7 +48,7 @@ public class PokketDemo : MonoBehaviour
 		/// </summary>
 		public void coinsResponseListener (string coinsEarned1)
 		{
-		print("coins Earned player"+coinsEarned);
+		print("coins Earned player"+coinsEarned1);
 				tempTotalCoin = PlayerPrefs.GetInt ("TotalSilverCoinBalance");
 				
 				coinsEarned = int.Parse(coinsEarned1);
@@ -96,7 +96,7 @@ public class PokketDemo : MonoBehaviour
 			using (AndroidJavaClass jc = new AndroidJavaClass("com.pelrera.PelreRaMovies.PokktManagerHandler")){
 				jo = jc.CallStatic<AndroidJavaObject> ("instance");
 			}
-				jo.Call ("getVideoNonIncent");
+				jo.Call ("getVideoIncent");
 		}
 
 		public void getVideoWithoutIntent()

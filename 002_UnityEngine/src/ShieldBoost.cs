@@ -9,6 +9,9 @@ public class ShieldBoost : MonoBehaviour
 
 	private Transform Metador;
 
+	// The pickup whose timer ends the shield; a later pickup takes over from it.
+	private static ShieldBoost activeShield;
+
 	private void Start()
 	{
 		this.ShieldBoostCollectEffect = GameObject.Find("ShieldEffectMetador");
@@ -41,6 +44,11 @@ public class ShieldBoost : MonoBehaviour
 			GameObject.Find("Cylinder2").renderer.enabled = true;
 			GameObject.Find("Cylinder3").renderer.enabled = true;
 			GameObject.Find("Cylinder4").renderer.enabled = true;
+			if (activeShield != null)
+			{
+				activeShield.CancelInvoke("DissableShield");
+			}
+			activeShield = this;
 			// The shield lasts 20.7 s with Bonus2Flag set and 18 s without it.
 			if (MainMenuScript.Bonus2Flag)
 			{
