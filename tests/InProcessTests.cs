@@ -25,24 +25,14 @@ public class InProcessTests
 	[Fact]
 	public void OutOfStaminaEndsTheLevelAndItsStoreButtonOpensTheStore()
 	{
-		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-		if (Engine.Scenes.Count == 0) Scenes.Register();
-		Engine.Start();
-		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
-		LevelSelection.levelNo = 3;
-		LevelSelection.flags = LevelSelection.totalFlags = 2;
-		Application.LoadLevel("InGame");
-		Engine.Run(0.5f);
+		StartLevel3();
 		HeroHealth.SharedInstance.currentStamina = 1;
 		MoveBullScript.SharedInstance.reduceStamina = true;
 		GameObject.Find("Metador").SendMessage("AfterGetup");
 		Engine.Step();
 		Assert.True(MoveBullScript.levelFailOutOfStaminaFlag);
 		Assert.Contains("Button \"\" at (529, 511, 87, 85)", Engine.Drawn);
-		Input.PointerDown(572, 553, null);
-		Engine.Step();
-		Input.PointerUp(572, 553);
-		Engine.Run(0.1f);
+		Click(572, 553);
 		Assert.Equal("Store", Application.loadedLevelName);
 	}
 
@@ -51,23 +41,14 @@ public class InProcessTests
 	[InlineData("BullAILeft")]
 	public void TheDodgeAfterAFullRageMeterEmptiesIt(string side)
 	{
-		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-		if (Engine.Scenes.Count == 0) Scenes.Register();
-		Engine.Start();
-		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
-		LevelSelection.levelNo = 3;
-		LevelSelection.flags = LevelSelection.totalFlags = 2;
-		Application.LoadLevel("InGame");
-		Engine.Run(0.5f);
+		StartLevel3();
 		MoveBullScript.SharedInstance.rageCount = 5;
 		MoveBullScript.bullRagebarwidth = MoveBullScript.bullrageNewBarwidth = 141;
 		GameObject.Find("BULL").SendMessage(side);
 		Engine.Run(0.1f);
 		Assert.Equal(0, MoveBullScript.SharedInstance.rageCount);
 		Assert.Equal(0f, MoveBullScript.bullRagebarwidth);
-		Application.LoadLevel("Store");
-		Engine.Step();
-		Time.timeScale = 1;
+		LeaveAQuietScene();
 	}
 
 	[Fact]
@@ -108,7 +89,25 @@ public class InProcessTests
 		Click(254, 553);
 		Engine.Run(0.4f);
 		Assert.Equal(GameObject.FindGameObjectsWithTag("Barrel").Length, LevelSelection.totalFlags);
-		// Leave a quiet scene for the tests that follow.
+		LeaveAQuietScene();
+	}
+
+	// Level 3 just started in this process, at full health.
+	static void StartLevel3()
+	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		if (Engine.Scenes.Count == 0) Scenes.Register();
+		Engine.Start();
+		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
+		LevelSelection.levelNo = 3;
+		LevelSelection.flags = LevelSelection.totalFlags = 2;
+		Application.LoadLevel("InGame");
+		Engine.Run(0.5f);
+	}
+
+	// Leave a quiet scene for the tests that follow.
+	static void LeaveAQuietScene()
+	{
 		Application.LoadLevel("Store");
 		Engine.Step();
 		Time.timeScale = 1;
