@@ -45,13 +45,12 @@ public sealed class AutoInterface
     public static void OnDestroy()
     {
         // serviceObject stays null until intAds has run, so this skips cleanup before then.
-        if (serviceObject != null&& serviceObject.Call<bool>("Set"))
+        if (serviceObject != null)
         {
-            serviceObject.Call ("AdPlaybackStop");
-            serviceObject.Dispose();
-        }
-        else if (serviceObject != null)
-        {
+            if (serviceObject.Call<bool>("Set"))
+            {
+                serviceObject.Call ("AdPlaybackStop");
+            }
             serviceObject.Dispose();
         }
         
