@@ -54,12 +54,9 @@ public class InProcessTests
 	[Fact]
 	public void OnePokePerBarrelOfLevel45ShowsTheGameClear()
 	{
-		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-		if (Engine.Scenes.Count == 0) Scenes.Register();
-		Engine.Start();
+		StartAtFullHealth();
 		PlayerPrefs.SetInt("EnglishLang", 1);
 		PlayerPrefs.SetInt("Levels", 45);
-		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
 		Application.LoadLevel("LevelSelection");
 		Engine.Step();
 		Input.PointerDown(480, 320, GameObject.Find("Level45"));
@@ -92,13 +89,19 @@ public class InProcessTests
 		LeaveAQuietScene();
 	}
 
-	// Level 3 just started in this process, at full health.
-	static void StartLevel3()
+	// The engine started afresh in this process, with an empty save and the fighter at full health.
+	static void StartAtFullHealth()
 	{
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 		if (Engine.Scenes.Count == 0) Scenes.Register();
 		Engine.Start();
 		HeroHealth.currentBaseHealthOfPlayer = HeroHealth.currentHealthOfPlayer = 300;
+	}
+
+	// Level 3 just started in this process, at full health.
+	static void StartLevel3()
+	{
+		StartAtFullHealth();
 		LevelSelection.levelNo = 3;
 		LevelSelection.flags = LevelSelection.totalFlags = 2;
 		Application.LoadLevel("InGame");
