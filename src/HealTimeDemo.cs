@@ -27,7 +27,7 @@ public class HealTimeDemo : MonoBehaviour
 	private static HealTimeDemo _instance;
 	public int x,y;
 	//for texture
-	private Texture2D healTime;
+	private Texture2D healTimeTexture;
 	//for text style
 	public GUIStyle lbltime;
 	//for time string
@@ -37,8 +37,8 @@ public class HealTimeDemo : MonoBehaviour
 	public static string persistentPath;
 	System.Timers.Timer myTimer;
 	System.Timers.Timer CountDownTimer;
-	double newSec;
-	TimeSpan newTimespan;
+	double remainingSeconds;
+	TimeSpan remainingTime;
 	bool levelname=false;
 	float CurrentHealth;
 	float getBaseHealth;
@@ -78,8 +78,8 @@ public class HealTimeDemo : MonoBehaviour
 		min = PlayerPrefs.GetInt("min");
 		sec = PlayerPrefs.GetInt("sec");
 		//load texture
-		if (healTime == null) {
-			healTime =  (Texture2D)Resources.Load ("Texture/POPUP/healTime");
+		if (healTimeTexture == null) {
+			healTimeTexture =  (Texture2D)Resources.Load ("Texture/POPUP/healTime");
 		}
 	}
     /// <summary>
@@ -128,15 +128,15 @@ public class HealTimeDemo : MonoBehaviour
 			// duration of 1h with 20 minutes elapsed leaves 40m, which is 2400 seconds. The start
 			// is a saved clock time, so time spent away is already counted.
 			diff3 = MAX_DUR3 - (DateTime.Now- start3);
-			newSec =diff3.TotalSeconds;
+			remainingSeconds =diff3.TotalSeconds;
 			// Clamped at zero so a countdown that has run out shows 00h:00m:00s rather than a
 			// negative time.
-			newSec=(newSec<0)?0:newSec;
-			newTimespan = TimeSpan.FromSeconds(newSec);
-			timediff = string.Format ("{0:D2}h:{1:D2}m:{2:D2}s", newTimespan.Hours, newTimespan.Minutes, newTimespan.Seconds);
+			remainingSeconds=(remainingSeconds<0)?0:remainingSeconds;
+			remainingTime = TimeSpan.FromSeconds(remainingSeconds);
+			timediff = string.Format ("{0:D2}h:{1:D2}m:{2:D2}s", remainingTime.Hours, remainingTime.Minutes, remainingTime.Seconds);
 			// Nothing happens until ReadData has run, so health loaded from the file is in place
 			// first.
-			if(newTimespan.TotalSeconds > 0 && isDataRead){
+			if(remainingTime.TotalSeconds > 0 && isDataRead){
 				// The static onlyOnce flag makes sure only one one-second timer is created.
 				if(!onlyOnce){
 					myTimer = new System.Timers.Timer(1000);
@@ -155,7 +155,7 @@ public class HealTimeDemo : MonoBehaviour
 				// Health is the base health minus the seconds still remaining. For example, base
 				// 100 with 30 seconds left gives 70.
 				HeroHealth.currentHealthOfPlayer =
-					HeroHealth.currentBaseHealthOfPlayer - (int)newTimespan.TotalSeconds;
+					HeroHealth.currentBaseHealthOfPlayer - (int)remainingTime.TotalSeconds;
 
 				if(myTimer!=null){
 				myTimer.Enabled=false;
@@ -184,15 +184,15 @@ public class HealTimeDemo : MonoBehaviour
 		if (PlayerPrefs.GetInt ("Timer3")==1) {
 			if(Application.loadedLevelName != "UI" && Application.loadedLevelName != "InGame" && !HealTimeGUIScript.showLoading){
 
-				GUI.DrawTexture(new Rect(718,57,177,64),healTime);
+				GUI.DrawTexture(new Rect(718,57,177,64),healTimeTexture);
 				GUI.Label (new Rect (778, 70, 600, 100), "" + timediff, lbltime);
 
 			}
 			// Applies only while the remaining seconds are no more than base health, which keeps
 			// the result at zero or above.
-			if(newTimespan.TotalSeconds <= HeroHealth.currentBaseHealthOfPlayer){
+			if(remainingTime.TotalSeconds <= HeroHealth.currentBaseHealthOfPlayer){
 				HeroHealth.currentHealthOfPlayer =
-					HeroHealth.currentBaseHealthOfPlayer - (int)newTimespan.TotalSeconds;
+					HeroHealth.currentBaseHealthOfPlayer - (int)remainingTime.TotalSeconds;
 			}
 
 			Debug.Log("in timer3 ");
