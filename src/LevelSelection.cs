@@ -635,13 +635,13 @@ public class LevelSelection : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Returns whether the tile named by tag is unlocked; LevelN needs a saved Levels value of at
+	/// Returns whether the tile named levelName is unlocked; LevelN needs a saved Levels value of at
 	/// least N. Any other collider name falls through to false, so clicks on non-level colliders do
 	/// nothing. A stored Levels of 0 locks even Level1.
 	/// </summary>
-	bool Check(string tag)
+	bool IsLevelUnlocked(string levelName)
 	{
-		switch(tag)
+		switch(levelName)
 		{
 			case "Level1":
 			{
@@ -1152,9 +1152,9 @@ public class LevelSelection : MonoBehaviour {
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		// The && order matters: hit is only filled once Physics.Raycast returns true, so
-		// hit.collider must not be read before it. Check runs before the switch, so a click on a
+		// hit.collider must not be read before it. IsLevelUnlocked runs before the switch, so a click on a
 		// locked tile does nothing.
-		if(Input.GetMouseButtonDown(0)&& Physics.Raycast(ray, out hit) && Check(hit.collider.name))
+		if(Input.GetMouseButtonDown(0)&& Physics.Raycast(ray, out hit) && IsLevelUnlocked(hit.collider.name))
 		{ 
 		// Every case runs in the same order. It zeroes the round's SilverCoinBalance, sets levelNo
 		// and LevelNumber, clears the lance and death flags, and then calls CheckHealth. The coin
