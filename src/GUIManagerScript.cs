@@ -132,7 +132,7 @@ public class GUIManagerScript : MonoBehaviour {
 			number1=(Texture2D)Resources.Load("Texture/Countdown/1");
 
 			// The matador is found by tag, so the scene must contain an object tagged Metador.
-			Metador = GameObject.FindGameObjectWithTag("Metador") as GameObject;
+			Metador = GameObject.FindGameObjectWithTag("Metador");
 			BullCry = Resources.Load("Prefab/BullCry") as GameObject;
 			BullTease = Resources.Load("Prefab/BullTease") as GameObject;
 			
@@ -587,8 +587,7 @@ public class GUIManagerScript : MonoBehaviour {
 			// checked against its threshold, and a separate key is set to 1 the first time it is
 			// met. Because that key is saved before the popup is raised, each popup is raised only
 			// once across sessions.
-			int evadeCnt = PlayerPrefs.GetInt("TotalEvadeCount");
-			if(evadeCnt >=100)
+			if(PlayerPrefs.GetInt("TotalEvadeCount") >=100)
 			{
 				if(PlayerPrefs.GetInt("EvadeCnt") !=1)
 				{
@@ -599,8 +598,7 @@ public class GUIManagerScript : MonoBehaviour {
 			}
 			
 			
-			int coinCnt = PlayerPrefs.GetInt("CoinColleted");
-			if(coinCnt >= 50)
+			if(PlayerPrefs.GetInt("CoinColleted") >= 50)
 			{
 				Debug.Log("in coinnnnnnnn");
 				
@@ -614,8 +612,7 @@ public class GUIManagerScript : MonoBehaviour {
 			
 
 
-			int lanceCnt = PlayerPrefs.GetInt("LancePokeCount");
-			if(lanceCnt >=50)
+			if(PlayerPrefs.GetInt("LancePokeCount") >=50)
 			{
 				if(PlayerPrefs.GetInt("pokecnt") !=1)
 				{
@@ -626,8 +623,7 @@ public class GUIManagerScript : MonoBehaviour {
 			}
 			
 			
-			int tookdwnBullCnt = PlayerPrefs.GetInt("BulldownAchievment");
-			if(tookdwnBullCnt >=1)
+			if(PlayerPrefs.GetInt("BulldownAchievment") >=1)
 			{
 				if(PlayerPrefs.GetInt("bulldwn") !=1)
 				{
@@ -638,8 +634,7 @@ public class GUIManagerScript : MonoBehaviour {
 			}
 			
 
-			int levelcompleted = PlayerPrefs.GetInt("AllLevelComplete");
-			if(levelcompleted >=1)
+			if(PlayerPrefs.GetInt("AllLevelComplete") >=1)
 			{
 				if(PlayerPrefs.GetInt("levelcomp") !=1)
 				{
@@ -1745,8 +1740,7 @@ public class GUIManagerScript : MonoBehaviour {
 				PlayerPrefs.SetInt("SilverCoinBalance",0);
 			}
 			// A missing balance key is created as 0 first, so the label always shows a number.
-			int coins = PlayerPrefs.GetInt("SilverCoinBalance");
-			GUI.Label(new Rect(695,226,20,20), ""+coins,lblCoinStyle);
+			GUI.Label(new Rect(695,226,20,20), ""+PlayerPrefs.GetInt("SilverCoinBalance"),lblCoinStyle);
 			
 			//NUMBER BOX
 			GUI.DrawTexture(new Rect(456,377,222,75), HThealthBox);
@@ -1977,8 +1971,7 @@ public class GUIManagerScript : MonoBehaviour {
 				CoinRewardLevelwise();
 				giveCoinReward = true;
 			}
-			int coins = PlayerPrefs.GetInt("SilverCoinBalance");
-			GUI.Label(new Rect(695,226,20,20), ""+coins,lblCoinStyle);
+			GUI.Label(new Rect(695,226,20,20), ""+PlayerPrefs.GetInt("SilverCoinBalance"),lblCoinStyle);
 			
 			GUI.DrawTexture(new Rect(456,377,222,75), HThealthBox);
 			GUI.DrawTexture(new Rect(530,400,HTbarwidh, 17), HThealthBar);
@@ -2672,8 +2665,7 @@ public class GUIManagerScript : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("SilverCoinBalance",0);
 			}
-			int coins = PlayerPrefs.GetInt("SilverCoinBalance");
-			GUI.Label(new Rect(695,226,20,20), ""+coins,lblCoinStyle);
+			GUI.Label(new Rect(695,226,20,20), ""+PlayerPrefs.GetInt("SilverCoinBalance"),lblCoinStyle);
 			if(!LevelSelection.healTimePopup1 && !LevelSelection.healTimePopup2)
 			{
 				if(GUI.Button(new Rect(211,511,87,85), "", replayBtnStyle))
@@ -2772,8 +2764,7 @@ public class GUIManagerScript : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("SilverCoinBalance",0);
 			}
-			int coins = PlayerPrefs.GetInt("SilverCoinBalance");
-			GUI.Label(new Rect(525,257,20,20), ""+coins,lblCoinStyle);
+			GUI.Label(new Rect(525,257,20,20), ""+PlayerPrefs.GetInt("SilverCoinBalance"),lblCoinStyle);
 			
 			//NUMBER BOX
 			GUI.DrawTexture(new Rect(224,364,222,75), HThealthBox);
