@@ -1570,15 +1570,14 @@ public class GUIManagerScript : MonoBehaviour {
 		/// <summary>
 		/// This sets the health bar width from a 141-pixel full bar. Example: with a base of 200
 		/// and a current value of 150, the scale is 141/200 = 0.705 and the width is 105.75.
-		/// Because the total is a float, 141/totalHealth is a float division. A base of 0 gives an
+		/// Because the base is a float, 141/base is a float division. A base of 0 gives an
 		/// infinite scale.
 		/// </summary>
 		void CalculateHealth()
 		{
 			
-			float totalHealth = HeroHealth.currentBaseHealthOfPlayer;
-			float paintHealth = 141/totalHealth;
-			HTbarwidh =  HeroHealth.currentHealthOfPlayer * paintHealth;
+			float barScale = 141/HeroHealth.currentBaseHealthOfPlayer;
+			HTbarwidh =  HeroHealth.currentHealthOfPlayer * barScale;
 		}
 		/// <summary>
 		/// Marks the poll as handled on the manager and shows it directly, with automatic showing
