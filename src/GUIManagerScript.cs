@@ -63,7 +63,7 @@ public class GUIManagerScript : MonoBehaviour {
 		public GUIStyle lbltempstyle,lblNumLeftStyle,lblNumRightStyle,MoveStyle,ResumeStyle,pauseTextStyle;
 
 		private Texture2D ExitPopupBG;
-		private Texture2D GameClear,GameClear1,GameClear2;
+		private Texture2D GameClear,GameClearSpanish,GameClearPortuguese;
 		private GUIStyle playOnBtnStyle,  ExitBtnStyle, OkBtnStyle;
 		public GUIStyle ContratsStyle,CongraspanishStyle,CongraportuguesStyle,CongratsTurkishStyle,CongratsRussianStyle,Coinnamestyle,movestyle1,Levelclearstyle, FailEnglishStyle, FailSpanishStyle,FailPortuguesStyle,FailTurkishStyle, FailRussianStyle;
 		private bool showMainMenuQuit;
@@ -1220,12 +1220,12 @@ public class GUIManagerScript : MonoBehaviour {
 			}
 			if(PlayerPrefs.GetInt("SpanishLang") == 1)
 			{
-			GUI.DrawTexture(new Rect(252,184,492,330), GameClear1);
+			GUI.DrawTexture(new Rect(252,184,492,330), GameClearSpanish);
 			}
 			
 			if(PlayerPrefs.GetInt("Portugues") == 1)
 			{
-			GUI.DrawTexture(new Rect(252,184,492,330), GameClear2);
+			GUI.DrawTexture(new Rect(252,184,492,330), GameClearPortuguese);
 			}
       		if(GUI.Button(new Rect(448,407,113,61), "",OkBtnStyle))
       		{
@@ -1420,13 +1420,13 @@ public class GUIManagerScript : MonoBehaviour {
 			{
 				GameClear = (Texture2D)Resources.Load("Texture/LevelClear/Base");
 			}
-			if(GameClear1 == null)
+			if(GameClearSpanish == null)
 			{
-				GameClear1 = (Texture2D)Resources.Load("Texture/LevelClear/Base_Spanish");
+				GameClearSpanish = (Texture2D)Resources.Load("Texture/LevelClear/Base_Spanish");
 			}
-			if(GameClear2 == null)
+			if(GameClearPortuguese == null)
 			{
-				GameClear2 = (Texture2D)Resources.Load("Texture/LevelClear/Base_Porguease");
+				GameClearPortuguese = (Texture2D)Resources.Load("Texture/LevelClear/Base_Porguease");
 			}
 			if(OkBtnStyle==null)
 			{
