@@ -566,7 +566,7 @@ public class GUIManagerScript : MonoBehaviour {
 			// return.
 			if(Okclear)
       		{  
-       			 LevelClear1();
+       			 LevelClearAfterGameClear();
 				RightColliderScript.gameClear = false;
       		}
 			// Finishing level 45, by collecting the lance or clearing the game, records
@@ -1909,7 +1909,7 @@ public class GUIManagerScript : MonoBehaviour {
 		/// an ad and never a poll, and the reward is paid only if it was not already paid in
 		/// LevelClear.
 		/// </summary>
-		void LevelClear1()
+		void LevelClearAfterGameClear()
 		{
 			GameObject.Find("Camera").audio.mute = true;
 			if(!onlyOnceCalculateHeath)
