@@ -56,8 +56,8 @@ public class GUIManagerScript : MonoBehaviour {
 		private GameObject Metador;
 		private GameObject BullCry;
 		private GameObject BullTease;
-		private bool onlyOnceBullCry;
-		private bool onlyOnceBullTease;
+		private bool onlyOnceClearTotalCoins;
+		private bool onlyOnceFailTotalCoins;
 		private bool onlyOnceCalculateHeath;
 		public static bool settingInFlag = false;
 		public GUIStyle lbltempstyle,lblNumLeftStyle,lblNumRightStyle,MoveStyle,ResumeStyle,pauseTextStyle;
@@ -143,8 +143,8 @@ public class GUIManagerScript : MonoBehaviour {
 			}
 			LoadLevelClearResources();
 			LoadLevelFailResources();	
-			onlyOnceBullCry 		= false;
-			onlyOnceBullTease		= false;
+			onlyOnceClearTotalCoins 		= false;
+			onlyOnceFailTotalCoins		= false;
 			onlyOnceCalculateHeath 	= false;
 			showMainMenuQuit 		= false;
 			giveCoinReward			= false;
@@ -1894,13 +1894,13 @@ public class GUIManagerScript : MonoBehaviour {
       		GUI.Button(new Rect(699,511, 87, 85), "", nextLevelBtnStyle);
 				GUI.enabled=true;
 			}
-			if(!onlyOnceBullCry)
+			if(!onlyOnceClearTotalCoins)
 			{
 			 
 				// The running total is captured once per instance, the first time a clear screen
 				// is drawn.
 				tempTotalCoins = PlayerPrefs.GetInt("TotalSilverCoinBalance");
- 				onlyOnceBullCry = true;
+ 				onlyOnceClearTotalCoins = true;
 			}
 		}
 
@@ -2068,11 +2068,11 @@ public class GUIManagerScript : MonoBehaviour {
 				GUI.enabled=true;
 			}
 
-			if(!onlyOnceBullCry)
+			if(!onlyOnceClearTotalCoins)
 			{
 			 
 				tempTotalCoins = PlayerPrefs.GetInt("TotalSilverCoinBalance");
- 				onlyOnceBullCry = true;
+ 				onlyOnceClearTotalCoins = true;
 			}
 		}	
 
@@ -2730,11 +2730,11 @@ public class GUIManagerScript : MonoBehaviour {
 				
 				GUI.enabled=true;
 			}
-			if(!onlyOnceBullTease)
+			if(!onlyOnceFailTotalCoins)
 			{
 			 
 				tempTotalCoins = PlayerPrefs.GetInt("TotalSilverCoinBalance");
- 				onlyOnceBullTease = true;
+ 				onlyOnceFailTotalCoins = true;
 			}
 		}
 		
@@ -2824,11 +2824,11 @@ public class GUIManagerScript : MonoBehaviour {
 				
 				GUI.enabled=true;
 			}
-			if(!onlyOnceBullTease)
+			if(!onlyOnceFailTotalCoins)
 			{
 			 
 				tempTotalCoins = PlayerPrefs.GetInt("TotalSilverCoinBalance");
- 				onlyOnceBullTease = true;
+ 				onlyOnceFailTotalCoins = true;
 			}
 		}
 		
@@ -2899,11 +2899,11 @@ public class GUIManagerScript : MonoBehaviour {
 			
       	}
 		
-		if(!onlyOnceBullTease)
+		if(!onlyOnceFailTotalCoins)
 			{
 			 
 				tempTotalCoins = PlayerPrefs.GetInt("TotalSilverCoinBalance");
- 				onlyOnceBullTease = true;
+ 				onlyOnceFailTotalCoins = true;
 			}
 		}
 	}
