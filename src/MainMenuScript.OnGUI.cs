@@ -610,7 +610,7 @@ public partial class MainMenuScript : MonoBehaviour
 		// Exit prompt. Yes turns off the main camera before quitting, so nothing more renders
 		// while Application.Quit takes effect. Application.Quit does nothing in the editor.
 		if (exitPopup) {
-			GUI.DrawTexture (new Rect (220, 183, 540, 307), texTutorialBG);
+			GUI.DrawTexture (new Rect (220, 183, 540, 307), texExitBG);
 			
 
 			// Yes sits on the right (x=500) and No on the left (x=251). Their captions are drawn

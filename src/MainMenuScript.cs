@@ -62,7 +62,7 @@ public partial class MainMenuScript : MonoBehaviour
 	private bool playFlag;	
 	private bool storeFlag;	
 	private bool creditFlag;
-	private Texture2D texTutorialBG;
+	private Texture2D texExitBG;
 	private Texture2D UpdateBG;
 	private GUIStyle yesBtnStyle;
 	private GUIStyle NoBtnStyle;
@@ -409,10 +409,9 @@ public partial class MainMenuScript : MonoBehaviour
 		playFlag=false;
 		backKeyPress=false;
 		
-		int coinbal=PlayerPrefs.GetInt("TotalSilverCoinBalance");
 		
 		// The label shows the stored coin balance as a plain integer.
-		GameObject.Find("MainCoinBal").GetComponent<TextMesh>().text=coinbal.ToString();
+		GameObject.Find("MainCoinBal").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("TotalSilverCoinBalance").ToString();
 		
 			
 		
@@ -492,9 +491,9 @@ public partial class MainMenuScript : MonoBehaviour
 	/// </summary>
 	private void LoadExitPopupResources()
 	{
-		if(texTutorialBG == null) 	
+		if(texExitBG == null) 	
 		{
-			texTutorialBG = (Texture2D)Resources.Load("Texture/Exit/ExitGame", typeof(Texture2D));
+			texExitBG = (Texture2D)Resources.Load("Texture/Exit/ExitGame", typeof(Texture2D));
 		}
 		if(yesBtnStyle == null)
 		{
