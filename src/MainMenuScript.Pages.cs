@@ -30,11 +30,11 @@ public partial class MainMenuScript : MonoBehaviour {
 	/// </summary>
 	void resetOtherButtons(int ignoreThisNumber)
 	{
-    	for(int g = 0; g < buttonList.Length; g++)
+    	for(int i = 0; i < buttonList.Length; i++)
     	{
-       	 	if(g != ignoreThisNumber)
+       	 	if(i != ignoreThisNumber)
         	{
-            	buttonList[g].isSelected = false;
+            	buttonList[i].isSelected = false;
         	}
     	}
 	}
@@ -44,11 +44,11 @@ public partial class MainMenuScript : MonoBehaviour {
 	/// </summary>
 	void resetOtherButtons1(int ignoreThisNumber)
 	{
-    	for(int r = 0; r < buttonList1.Length; r++)
+    	for(int i = 0; i < buttonList1.Length; i++)
     	{
-       	 	if(r != ignoreThisNumber)
+       	 	if(i != ignoreThisNumber)
         	{
-            	buttonList1[r].isSelected = false;
+            	buttonList1[i].isSelected = false;
         	}
     	}
 	}
