@@ -854,8 +854,8 @@ public partial class MainMenuScript : MonoBehaviour
 
 
 
-		// In these keys, SoundVal 1 means muted (MusicFlag true = mute), and 0 means sound on. A
-		// missing key reads as 0, so sound is on by default.
+		// In these keys, SoundVal 1 means sound on (MusicFlag false), and 0 means muted (MusicFlag
+		// true = mute). Awake writes 1 when the key is missing, so sound is on by default.
 		if (PlayerPrefs.GetInt ("SoundVal") == 1) {
 			MusicFlag = false;
 					
@@ -1149,8 +1149,8 @@ public partial class MainMenuScript : MonoBehaviour
 
 
 						// Two buttons share the same rect. When muted, the first one turns sound
-						// on. The button after the base label always sets SoundVal 0, which on a
-						// single click shows as a toggle back to sound.
+						// on. The button after the base label always sets SoundVal 0, so when sound
+						// is on a single click mutes it.
 						if (MusicFlag) {
 						MusicBox.normal.background = Resources.Load ("Texture/settings popup/Mute") as Texture2D;
 
