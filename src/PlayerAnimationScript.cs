@@ -110,13 +110,13 @@ public class PlayerAnimationScript : MonoBehaviour {
 		}
 		
 		/// <summary>
-		/// Returns the cube closest to "Sphere". If every entry is null, pos stays 0 and the cast
-		/// of entry 0 then fails.
+		/// Returns the cube closest to "Sphere". If every entry is null, nearestIndex stays 0 and
+		/// reading entry 0's transform then fails.
 		/// </summary>
 		Vector3 getNearestPoint()
 		{
 			float minDistance = Mathf.Infinity;
-			int pos = 0;
+			int nearestIndex = 0;
 			
 			for (int i =0; i <MetadorPosition.Count; i++ )
 			{
@@ -127,16 +127,15 @@ public class PlayerAnimationScript : MonoBehaviour {
 					if (dist< minDistance)
 					{
 						minDistance = dist;
-						pos =i;
+						nearestIndex =i;
 					}
 					
 				}
 				
 			}
-			GameObject go1=(GameObject)MetadorPosition[pos];
 			
 			
-			return go1.transform.position;
+			return ((GameObject)MetadorPosition[nearestIndex]).transform.position;
 		}
 		void Update () 
 		{	
@@ -401,7 +400,7 @@ public class PlayerAnimationScript : MonoBehaviour {
 					if (!animation.IsPlaying("Getup"))
 					{
 					
-						AfterGetup1();
+						AfterGetupAfterIntersect();
 					}
 					
 					break;
@@ -594,7 +593,7 @@ public class PlayerAnimationScript : MonoBehaviour {
 		/// Same as AfterGetup for the back fall, but it re-enables the camera follow, turns the
 		/// bull back after the crossing, and spends no stamina.
 		/// </summary>
-		void AfterGetup1()
+		void AfterGetupAfterIntersect()
 		{
 			if (LanceCollisionScript.LanceCount > 0)
 			{
@@ -606,7 +605,7 @@ public class PlayerAnimationScript : MonoBehaviour {
 			if (!MoveBullScript.gameOver && !CrowdCollderScript.isMetadorCollideToCrowd)
 			{
 				
-				( (CameraFolllow)GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CameraFolllow>()).enabled = true;
+				GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CameraFolllow>().enabled = true;
 				
 				MoveBullScript.SharedInstance.afterAttackRotateBull = false;
 				BullAnimationScript.SharedInstance.isBull_BoundryTurn = false;
