@@ -451,7 +451,7 @@ public class PlayerScript : MonoBehaviour {
 	/// Lerp factor rate*deltaTime is not clamped; at rate 50 and 60 fps it is about 0.83, and any
 	/// factor of 1 or more snaps at once.
 	/// </summary>
-	void smoothLookAt(Transform target,float rotateSpeed){
-		transform.rotation = Quaternion.Lerp(transform.rotation, target.rotation, rotateSpeed * Time.deltaTime);
+	void smoothLookAt(Transform orbit,float rotateSpeed){
+		transform.rotation = Quaternion.Lerp(transform.rotation, orbit.rotation, rotateSpeed * Time.deltaTime);
 	}
 }
