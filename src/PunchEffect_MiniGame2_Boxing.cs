@@ -31,7 +31,7 @@ public class PunchEffect_MiniGame2_Boxing : MonoBehaviour
 	{
 		// Overwrites the inspector value of totalCells, so only colCount and rowCount matter.
 		this.totalCells = this.colCount * this.rowCount;
-		this._size = new Vector2(1f / (float)this.colCount, 1f / (float)this.rowCount);
+		this._size = new Vector2(1f / this.colCount, 1f / this.rowCount);
 	}
 
 	private void Update()
@@ -46,19 +46,17 @@ public class PunchEffect_MiniGame2_Boxing : MonoBehaviour
 	{
 		// Frame index follows absolute game time, so the start frame depends on when the object
 		// appears. At 14 fps and 7 cells, Time.time 1.0 gives frame 14 % 7 = 0.
-		this.index = (int)(Time.time * (float)fps);
+		this.index = (int)(Time.time * fps);
 		this.index %= totalCells;
-		float num = 1f / (float)colCount;
-		float num2 = 1f / (float)rowCount;
-		Vector2 value = new Vector2(num, num2);
-		int num3 = this.index % colCount;
-		int num4 = this.index / colCount;
-		float x = (float)(num3 + colNumber) * value.x;
+		Vector2 size = new Vector2(1f / colCount, 1f / rowCount);
+		int uIndex = this.index % colCount;
+		int vIndex = this.index / colCount;
+		float x = (uIndex + colNumber) * size.x;
 		// Texture V runs bottom to top, so row 0 is placed at the top of the sheet.
-		float y = 1f - value.y - (float)(num4 + rowNumber) * value.y;
-		Vector2 value2 = new Vector2(x, y);
-		base.renderer.material.SetTextureOffset("_MainTex", value2);
-		base.renderer.material.SetTextureScale("_MainTex", value);
+		float y = 1f - size.y - (vIndex + rowNumber) * size.y;
+		Vector2 offset = new Vector2(x, y);
+		base.renderer.material.SetTextureOffset("_MainTex", offset);
+		base.renderer.material.SetTextureScale("_MainTex", size);
 		// After the modulo, index is at most totalCells - 1, so this stop is reached only when
 		// there are more than 15 cells.
 		if (this.index >= 15)
