@@ -33,7 +33,7 @@ public class SilverCoinRotate : MonoBehaviour
 	{
 		if (Other.gameObject.tag == "TempPlayer")
 		{
-			(GameObject.Find("CoinPowerSound").GetComponent<AudioSource>() as AudioSource).audio.clip = (Resources.Load("Sounds/coin_collect") as AudioClip);
+			GameObject.Find("CoinPowerSound").GetComponent<AudioSource>().audio.clip = (Resources.Load("Sounds/coin_collect") as AudioClip);
 			GameObject.Find("CoinPowerSound").audio.Play();
 			// Both counters are read from and written back to PlayerPrefs on each pickup, so every
 			// coin instance adds to the same running totals.

@@ -31,7 +31,7 @@ public class StadiumCameraScript : MonoBehaviour
 	/// </summary>
 	private void Bullsniff()
 	{
-		(GameObject.Find("InGameSound").GetComponent<AudioSource>() as AudioSource).audio.clip = (Resources.Load("Sounds/bull-sniff") as AudioClip);
+		GameObject.Find("InGameSound").GetComponent<AudioSource>().audio.clip = (Resources.Load("Sounds/bull-sniff") as AudioClip);
 		if (!GameObject.Find("InGameSound").audio.isPlaying)
 		{
 			GameObject.Find("InGameSound").audio.Play();
@@ -84,7 +84,7 @@ public class StadiumCameraScript : MonoBehaviour
 		{
 			this.bull.gameObject.GetComponent<NavMeshAgent>().speed = 40f;
 		}
-		(GameObject.Find("InGameSound").GetComponent<AudioSource>() as AudioSource).audio.clip = (Resources.Load("Sounds/bull-gate") as AudioClip);
+		GameObject.Find("InGameSound").GetComponent<AudioSource>().audio.clip = (Resources.Load("Sounds/bull-gate") as AudioClip);
 		// The sniff is queued to start when the gate clip ends, and only when the gate sound could
 		// be started here.
 		if (!GameObject.Find("InGameSound").audio.isPlaying)
@@ -92,8 +92,8 @@ public class StadiumCameraScript : MonoBehaviour
 			GameObject.Find("InGameSound").audio.Play();
 			base.Invoke("Bullsniff", GameObject.Find("InGameSound").audio.clip.length);
 		}
-		(GameObject.Find("Camera").GetComponent<AudioSource>() as AudioSource).audio.clip = (Resources.Load("Sounds/ingamebgm-new2") as AudioClip);
-		(GameObject.Find("Camera").GetComponent<AudioSource>() as AudioSource).audio.Play();
+		GameObject.Find("Camera").GetComponent<AudioSource>().audio.clip = (Resources.Load("Sounds/ingamebgm-new2") as AudioClip);
+		GameObject.Find("Camera").GetComponent<AudioSource>().audio.Play();
 		// The stadium camera is switched off before the gate opens and the bull script is enabled.
 		this.StadiumCamera.SetActive(false);
 		GameObject.Find("Gate").animation.Play();
@@ -109,7 +109,7 @@ public class StadiumCameraScript : MonoBehaviour
 	{
 		// Scales a 960x640 layout to the actual screen size. For example, a 1920x1280 screen gives
 		// a scale of 2 on both axes.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3((float)Screen.width / 960f, (float)Screen.height / 640f, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(Screen.width / 960f, Screen.height / 640f, 1f));
 		// The Skip button is hidden while paused, during the start count, or while
 		// bulldiscripFlag4 is set.
 		if (!MoveBullScript.SharedInstance.isPause && !GUIManagerScript.startCount && !FlagInitializeScript.bulldiscripFlag4)
