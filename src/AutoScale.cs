@@ -12,6 +12,6 @@ public class AutoScale : MonoBehaviour {
 	}
 	
 	void Update () {
-		target.localScale = new Vector3((float)Screen.width / (float)Screen.height, target.localScale.y, target.localScale.z);
+		target.localScale = new Vector3((float)Screen.width / Screen.height, target.localScale.y, target.localScale.z);
 	}
 }

@@ -107,17 +107,17 @@ public class PowerUpSlot : MonoBehaviour
 		{
 			if (Tempcheckscript.NewHealth)
 			{
-				GUI.DrawTexture(new Rect((float)this.x1, 582f, 30f, 30f), this.healthPackPowerUp);
+				GUI.DrawTexture(new Rect(this.x1, 582f, 30f, 30f), this.healthPackPowerUp);
 				Tempcheckscript.NewHealth1 = false;
 			}
 			if (Tempcheckscript.NewStamina)
 			{
-				GUI.DrawTexture(new Rect((float)this.x1, 582f, 30f, 30f), this.staminaPowerUp);
+				GUI.DrawTexture(new Rect(this.x1, 582f, 30f, 30f), this.staminaPowerUp);
 				Tempcheckscript.NewStamina1 = false;
 			}
 			if (Tempcheckscript.NewShield)
 			{
-				GUI.DrawTexture(new Rect((float)this.x1, 582f, 30f, 30f), this.shieldPowerUp);
+				GUI.DrawTexture(new Rect(this.x1, 582f, 30f, 30f), this.shieldPowerUp);
 				Tempcheckscript.NewShield1 = false;
 			}
 		}
@@ -125,17 +125,17 @@ public class PowerUpSlot : MonoBehaviour
 		{
 			if (Tempcheckscript.NewHealth1 && Tempcheckscript.SlotCount >= 2)
 			{
-				GUI.DrawTexture(new Rect((float)this.x2, 582f, 30f, 30f), this.healthPackPowerUp);
+				GUI.DrawTexture(new Rect(this.x2, 582f, 30f, 30f), this.healthPackPowerUp);
 				Tempcheckscript.NewHealth = false;
 			}
 			if (Tempcheckscript.NewStamina1 && Tempcheckscript.SlotCount >= 2)
 			{
-				GUI.DrawTexture(new Rect((float)this.x2, 582f, 30f, 30f), this.staminaPowerUp);
+				GUI.DrawTexture(new Rect(this.x2, 582f, 30f, 30f), this.staminaPowerUp);
 				Tempcheckscript.NewStamina = false;
 			}
 			if (Tempcheckscript.NewShield1 && Tempcheckscript.SlotCount >= 2)
 			{
-				GUI.DrawTexture(new Rect((float)this.x2, 582f, 30f, 30f), this.shieldPowerUp);
+				GUI.DrawTexture(new Rect(this.x2, 582f, 30f, 30f), this.shieldPowerUp);
 				Tempcheckscript.NewShield = false;
 			}
 		}
