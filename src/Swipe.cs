@@ -21,7 +21,7 @@ public class Swipe : MonoBehaviour
 
 	private Vector3 trailPos;
 
-	public static bool flag;
+	public static bool touchBegan;
 
 	public static bool leftRightFlag;
 
@@ -53,21 +53,21 @@ public class Swipe : MonoBehaviour
 		{
 			Swipe.touchObj = Input.GetTouch(0);
 		}
-		// flag is true only during the frame in which the remembered touch began.
+		// touchBegan is true only during the frame in which the remembered touch began.
 		if (Swipe.touchObj.phase == TouchPhase.Began)
 		{
-			Swipe.flag = true;
+			Swipe.touchBegan = true;
 		}
 		else
 		{
-			Swipe.flag = false;
+			Swipe.touchBegan = false;
 		}
 		// The trail follows Input.mousePosition even for touch input, one unit past the near clip
 		// plane of the trail camera.
 		if (((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) || Input.GetMouseButton(0)) && MoveBullScript.isAllowSwipeTrail)
 		{
-			Vector3 vector = GameObject.Find("SwipeTrailNinjaCamera").GetComponent<Camera>().ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, GameObject.Find("SwipeTrailNinjaCamera").GetComponent<Camera>().nearClipPlane + 1f));
-			base.transform.position = new Vector3(vector.x, vector.y, vector.z);
+			Vector3 worldPoint = GameObject.Find("SwipeTrailNinjaCamera").GetComponent<Camera>().ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, GameObject.Find("SwipeTrailNinjaCamera").GetComponent<Camera>().nearClipPlane + 1f));
+			base.transform.position = new Vector3(worldPoint.x, worldPoint.y, worldPoint.z);
 		}
 		Ray ray = GameObject.Find("SwipeTrailNinjaCamera").GetComponent<Camera>().ScreenPointToRay(Input.mousePosition);
 		RaycastHit raycastHit;
