@@ -9,7 +9,7 @@ public class LeanTweenManager : MonoBehaviour {
 	[HideInInspector]
 	public LTRect[] btnRect;
 	public string temp_str;
-	private int setCurrentPosition;
+	private int starNumber;
 	
 	private static LeanTweenManager _instance = null;
 	/// <summary>
@@ -142,8 +142,8 @@ public class LeanTweenManager : MonoBehaviour {
    /// </summary>
    void showEffect()
     {
-		setCurrentPosition++;
-       switch(setCurrentPosition){
+		starNumber++;
+       switch(starNumber){
 		case 1:
 			Instantiate(Resources.Load("Prefab/Star1") as GameObject);
 			break;
@@ -152,7 +152,7 @@ public class LeanTweenManager : MonoBehaviour {
 			break;
 		case 3:
 			Instantiate(Resources.Load("Prefab/Star3")as GameObject);
-			setCurrentPosition=0;
+			starNumber=0;
 			break;
 		}
 
