@@ -73,9 +73,9 @@ public class BarrelCollisionScript : MonoBehaviour {
 		
 		// The integer overload excludes the upper bound, so it yields 0, 1 or 2, one for each
 		// texture case.
-		int randomt = UnityEngine.Random.Range(0, 3);
+		int lanceTextureIndex = UnityEngine.Random.Range(0, 3);
 
-		switch (randomt) {
+		switch (lanceTextureIndex) {
 		case 0:
 			// Changes the shared prefab materials, so the chosen texture also applies to later
 			// spawned lances.
