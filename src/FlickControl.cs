@@ -55,11 +55,11 @@ public class FlickControl
 	/// <summary>
 	/// マルチタッチ対応設定
 	/// </summary>
-	public void SetMultiTouchSupport(bool b)
+	public void SetMultiTouchSupport(bool multiTouchSupport)
 	{
 		// This is Unity's global input setting, so each instance changes it for every other
 		// FlickControl too.
-		Input.multiTouchEnabled = b;
+		Input.multiTouchEnabled = multiTouchSupport;
 	}
 
 	/// <summary>
