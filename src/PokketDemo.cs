@@ -46,12 +46,12 @@ public class PokketDemo : MonoBehaviour
 		/// Called by the Java side by message with the awarded amount as text; int.Parse throws on
 		/// any non-integer text and nothing is saved then. Example: balance 100 and "25" saves 125.
 		/// </summary>
-		public void coinsResponseListener (string coinsEarned1)
+		public void coinsResponseListener (string coinsEarnedText)
 		{
-		print("coins Earned player"+coinsEarned1);
+		print("coins Earned player"+coinsEarnedText);
 				tempTotalCoin = PlayerPrefs.GetInt ("TotalSilverCoinBalance");
 				
-				coinsEarned = int.Parse(coinsEarned1);
+				coinsEarned = int.Parse(coinsEarnedText);
 				tempTotalCoin += coinsEarned;
 				PlayerPrefs.SetInt ("TotalSilverCoinBalance", tempTotalCoin);
 		}
