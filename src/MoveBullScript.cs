@@ -399,9 +399,7 @@ void Start()
 
     // The apparel choice from the store picks the matador texture and the matching HUD frame. Any
     // value other than 1-5, including 0 for a missing key, uses the gray default.
-    int a = PlayerPrefs.GetInt("TextureChangeValue");
-    
-    switch (a)
+    switch (PlayerPrefs.GetInt("TextureChangeValue"))
     {
 
              case 1:
@@ -1496,9 +1494,7 @@ void Start()
         {
             if (!shieldBoostFlag)
             {
-                float calculateStamin = HeroHealth.SharedInstance.CalculateHeroHealth(damageValue);
-
-                HeroHealthValue = Mathf.RoundToInt(calculateStamin);
+                HeroHealthValue = Mathf.RoundToInt(HeroHealth.SharedInstance.CalculateHeroHealth(damageValue));
                 prevBarwidth = barWidth;
 
                 getBaseHealth = HeroHealth.currentBaseHealthOfPlayer;
@@ -3264,8 +3260,7 @@ void Start()
         GUI.DrawTexture(new Rect(371, 8, 322, 73), coinBar);
         // The coin label shows TotalSilverCoinBalance, a different key from the SilverCoinBalance
         // that AddCoins writes.
-        int temp = PlayerPrefs.GetInt("TotalSilverCoinBalance");
-        GUI.Label(new Rect(412, 21, 20, 20), "" + temp, lblCoinStyle);
+        GUI.Label(new Rect(412, 21, 20, 20), "" + PlayerPrefs.GetInt("TotalSilverCoinBalance"), lblCoinStyle);
         GUI.Label(new Rect(625, 21, 20, 20), "" + LevelSelection.levelNo, lblCoinStyle); // Level Number
         if (PlayerPrefs.GetInt("EnglishLang") == 1)
         {
