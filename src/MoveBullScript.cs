@@ -1470,16 +1470,16 @@ void Start()
     {
         target.eulerAngles = new Vector3(0, target.eulerAngles.y, 0);
 
-        Quaternion looter = Quaternion.LookRotation(Target.position - transform.position, Vector3.right);
-        looter.x = 0;
-        looter.z = 0;
+        Quaternion lookRotation = Quaternion.LookRotation(Target.position - transform.position, Vector3.right);
+        lookRotation.x = 0;
+        lookRotation.z = 0;
 
-        transform.rotation = Quaternion.Slerp(transform.rotation, looter, Time.deltaTime * 2);
+        transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * 2);
     }
 
-    void BullSmoothRotate(Transform target, float rotatespeed1)
+    void BullSmoothRotate(Transform target, float rotateSpeed)
     {
-        transform.rotation = Quaternion.Lerp(transform.rotation, target.rotation, rotatespeed1 * Time.deltaTime);
+        transform.rotation = Quaternion.Lerp(transform.rotation, target.rotation, rotateSpeed * Time.deltaTime);
     }
 
     /// <summary>
