@@ -13,7 +13,7 @@ public class MoveBullScript : MonoBehaviour {
 	public static Transform Target;
     public static Transform BullFinalTarget;
 	private GameObject TapPoint;
-	private GameObject enableBoundryCollider;
+	private GameObject boundriesCollider;
     public float speed;
     public float dist;
     public float finalDist;
@@ -822,7 +822,7 @@ void Start()
     {
         Time.timeScale = 1;
         movestate = MoveState.BLANK;
-        enableBoundryCollider = GameObject.Find("Bull_Fighter_Stadium_V01/BoundriesCollider");
+        boundriesCollider = GameObject.Find("Bull_Fighter_Stadium_V01/BoundriesCollider");
         bullRotationOrbit = GameObject.Find("BullRotationObject").transform;
         bullSmoothRotate =GameObject.Find("BullSmoothRotate").transform;
         BullFinalTarget = GameObject.Find("BullRightTarget").transform;
@@ -986,7 +986,7 @@ void Start()
 
         // A boundary hit cancels a pending slide, so the bull does not slide after hitting the
         // ring wall. The flag is consumed here.
-        if (enableBoundryCollider != null)
+        if (boundriesCollider != null)
         {
             if (BoundryCollider.isCollideToBoundry == true)
             {
@@ -3434,7 +3434,7 @@ void Start()
 			onlyOnceRotate = true;
 			EnableBoundryCollider.gameObject.SetActive(true);
 			GameObject.Find("OriginalBullPos").gameObject.SetActive(false);
-			enableBoundryCollider = GameObject.Find("Bull_Fighter_Stadium_V01/BoundriesCollider");
+			boundriesCollider = GameObject.Find("Bull_Fighter_Stadium_V01/BoundriesCollider");
 
 		}
         // The midpoint triggers a single slide, followed by the resumed charge 2 s later.
