@@ -1027,7 +1027,7 @@ void Start()
             bullRotationOrbit.position = transform.position;
             bullRotationOrbit.LookAt(Target);
             BullSmoothRotate(bullRotationOrbit, 2.5f);
-            if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 2.0f) == true)
+            if (isFacingSameWay(transform, bullRotationOrbit, 2.0f) == true)
             {
                 BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.BULLIDLE;
                 // The positive x scale is the normal facing. While turning, the model is mirrored
@@ -1243,7 +1243,7 @@ void Start()
                     bullRotationOrbit.position = transform.position;
                     bullRotationOrbit.LookAt(Target);
                     smoothLookAt(bullRotationOrbit, 28.0f);
-                    if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 5.0f) == true)
+                    if (isFacingSameWay(transform, bullRotationOrbit, 5.0f) == true)
                     {
                         BullAnimationScript.SharedInstance.isBull_Settle = false;
                         BullAnimationScript.SharedInstance.bullAnimState = BullAnimState.SETTLE;
@@ -1270,7 +1270,7 @@ void Start()
                     bullRotationOrbit.position = transform.position;
                     bullRotationOrbit.LookAt(Target);
                     smoothLookAt(bullRotationOrbit, 28.0f);
-                    if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 5.0f) == true)
+                    if (isFacingSameWay(transform, bullRotationOrbit, 5.0f) == true)
                     {
                         PlayerScript.playerstate = PlayerState.ROTATEMETADORAFTERATTACK;
                         afterAttackRotateBull = true;
@@ -1291,7 +1291,7 @@ void Start()
                     bullRotationOrbit.position = transform.position;
                     bullRotationOrbit.LookAt(Target);
                     smoothRotate();
-                    if (isPlayerFacingTowardsBull(transform, bullRotationOrbit, 5.0f) == true)
+                    if (isFacingSameWay(transform, bullRotationOrbit, 5.0f) == true)
                     {
                         PlayerScript.playerstate = PlayerState.ROTMETAFTERINTERSECT;
                         afterInterSectRotateBull = true;
@@ -1454,11 +1454,11 @@ void Start()
     /// Returns true when the two forward vectors are within viewAngle degrees. This also moves face
     /// to y = 0 as a side effect.
     /// </summary>
-    public bool isPlayerFacingTowardsBull(Transform face, Transform enemy, float viewAngle)
+    public bool isFacingSameWay(Transform face, Transform aim, float viewAngle)
     {
 
         face.position = new Vector3(face.position.x, 0, face.position.z);
-        return Vector3.Angle(face.forward, enemy.forward) <= viewAngle;
+        return Vector3.Angle(face.forward, aim.forward) <= viewAngle;
     }
 
     /// <summary>
