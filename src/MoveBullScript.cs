@@ -63,7 +63,7 @@ public class MoveBullScript : MonoBehaviour {
     public float barWidth;
     public float bullRageBarVal;
     public static float bullBarWidth;
-    public static float bullBarwidth1;
+    public static float bullBarWidthAfterDodge;
     public int val;
     public int HeroHealthValue;
     public bool calculateHealth;
@@ -436,7 +436,7 @@ void Start()
 
          // 141 px is a full bar everywhere in this script: bull health, rage and player health.
          bullBarWidth = 141.0f ;
-      bullBarwidth1 = 141.0f;
+      bullBarWidthAfterDodge = 141.0f;
       bullRageBarVal = 0.0f;
       SwipeCount = 0;
       CollisionCount = 0;
@@ -2386,38 +2386,38 @@ void Start()
             // 21-45. Levels outside 1-45 leave both targets unchanged.
             reduceBullHealth = bullBarWidth - 7.05f;
 
-            // bullBarwidth1 carries the same post-dodge value as reduceBullHealth. It is checked
-            // at once, while bullBarWidth itself only counts down over later frames in
+            // bullBarWidthAfterDodge carries the same post-dodge value as reduceBullHealth. It is
+            // checked at once, while bullBarWidth itself only counts down over later frames in
             // DecreaseBullHealth.
-            bullBarwidth1 = bullBarWidth - 7.05f;
+            bullBarWidthAfterDodge = bullBarWidth - 7.05f;
         }
         if (LevelSelection.levelNo >= 6 && LevelSelection.levelNo <= 10)
         {
             reduceBullHealth = bullBarWidth - 5.64f;
 
-            bullBarwidth1 = bullBarWidth - 5.64f;
+            bullBarWidthAfterDodge = bullBarWidth - 5.64f;
         }
         if (LevelSelection.levelNo >= 11 && LevelSelection.levelNo <= 15)
         {
             reduceBullHealth = bullBarWidth - 4.23f;
 
-            bullBarwidth1 = bullBarWidth - 4.23f;
+            bullBarWidthAfterDodge = bullBarWidth - 4.23f;
         }
         if (LevelSelection.levelNo >= 16 && LevelSelection.levelNo <= 20)
         {
             reduceBullHealth = bullBarWidth - 2.82f;
 
-            bullBarwidth1 = bullBarWidth - 2.82f;
+            bullBarWidthAfterDodge = bullBarWidth - 2.82f;
         }
         if (LevelSelection.levelNo >= 21 && LevelSelection.levelNo <= 45)
         {
             reduceBullHealth = bullBarWidth - 1.41f;
 
-            bullBarwidth1 = bullBarWidth - 1.41f;
+            bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
         // Once the next slice would empty the bar, RightFlag1 is raised. OnCollisionEnter then
         // stops offering the run/tap prompt while it or LeftFlag1 is set.
-        if (bullBarwidth1 <= 0.0f)
+        if (bullBarWidthAfterDodge <= 0.0f)
         {
             RightFlag1 = true;
         }
@@ -2521,35 +2521,35 @@ void Start()
         if (LevelSelection.levelNo >= 1 && LevelSelection.levelNo <= 5)
         {
             reduceBullHealth = bullBarWidth - 7.05f;
-            bullBarwidth1 = bullBarWidth - 7.05f;
+            bullBarWidthAfterDodge = bullBarWidth - 7.05f;
         }
         if (LevelSelection.levelNo >= 6 && LevelSelection.levelNo <= 10)
         {
             reduceBullHealth = bullBarWidth - 5.64f;
 
-            bullBarwidth1 = bullBarWidth - 5.64f;
+            bullBarWidthAfterDodge = bullBarWidth - 5.64f;
         }
         if (LevelSelection.levelNo >= 11 && LevelSelection.levelNo <= 15)
         {
             reduceBullHealth = bullBarWidth - 4.23f;
 
-            bullBarwidth1 = bullBarWidth - 4.23f;
+            bullBarWidthAfterDodge = bullBarWidth - 4.23f;
         }
         if (LevelSelection.levelNo >= 16 && LevelSelection.levelNo <= 20)
         {
             reduceBullHealth = bullBarWidth - 2.82f;
 
-            bullBarwidth1 = bullBarWidth - 2.82f;
+            bullBarWidthAfterDodge = bullBarWidth - 2.82f;
         }
         if (LevelSelection.levelNo >= 21 && LevelSelection.levelNo <= 45)
         {
             reduceBullHealth = bullBarWidth - 1.41f;
 
-            bullBarwidth1 = bullBarWidth - 1.41f;
+            bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
         // Once the next slice would empty the bull bar, LeftFlag1 is raised and the run/tap prompt
         // is no longer offered after the pass.
-        if (bullBarwidth1 <= 0.0f)
+        if (bullBarWidthAfterDodge <= 0.0f)
         {
             LeftFlag1 = true;
         }
