@@ -268,8 +268,8 @@ public class MoveBullScript : MonoBehaviour {
     public bool Farflag1;
     public static bool LeftFlag;
     public static bool RightFlag;
-    public static bool LeftFlag1;
-    public static bool RightFlag1;
+    public static bool leftDodgeEmptiedBullBar;
+    public static bool rightDodgeEmptiedBullBar;
     public static bool isAllowSwipeTrail;
     public static bool rayCastTurnPoint;
     public Vector3 Start_POS;
@@ -1699,7 +1699,7 @@ void Start()
 
         // The run prompt is not shown once the bull's health has run out on either side, or after
         // the lances are collected.
-        if(PlayerScript.showTapText && !isPause && !IdleAnimationSCript.HUdflag && !LeftFlag1 && !RightFlag1 && !RightColliderScript.LanceCollectedFlag)
+        if(PlayerScript.showTapText && !isPause && !IdleAnimationSCript.HUdflag && !leftDodgeEmptiedBullBar && !rightDodgeEmptiedBullBar && !RightColliderScript.LanceCollectedFlag)
         {
             GUI.DrawTexture(new Rect(309, 94, 429, 86), TutorialBase3);
             if (PlayerPrefs.GetInt("EnglishLang") == 1 || PlayerPrefs.GetInt("SpanishLang") == 1 || PlayerPrefs.GetInt("Portugues") == 1 || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -2415,11 +2415,12 @@ void Start()
 
             bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
-        // Once the next slice would empty the bar, RightFlag1 is raised. OnCollisionEnter then
-        // stops offering the run/tap prompt while it or LeftFlag1 is set.
+        // Once the next slice would empty the bar, rightDodgeEmptiedBullBar is raised.
+        // OnCollisionEnter then stops offering the run/tap prompt while it or
+        // leftDodgeEmptiedBullBar is set.
         if (bullBarWidthAfterDodge <= 0.0f)
         {
-            RightFlag1 = true;
+            rightDodgeEmptiedBullBar = true;
         }
 
         // While the rage meter is on cooldown, dodges do not count toward rage.
@@ -2514,7 +2515,7 @@ void Start()
 
     /// <summary>
     /// This mirrors BullAIRight for a leftward dodge, with the same health slices, rage steps and
-    /// AI rolls. It uses the Left target and point tags and sets LeftFlag1.
+    /// AI rolls. It uses the Left target and point tags and sets leftDodgeEmptiedBullBar.
     /// </summary>
     private void BullAILeft()
     {
@@ -2547,11 +2548,11 @@ void Start()
 
             bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
-        // Once the next slice would empty the bull bar, LeftFlag1 is raised and the run/tap prompt
-        // is no longer offered after the pass.
+        // Once the next slice would empty the bull bar, leftDodgeEmptiedBullBar is raised and the
+        // run/tap prompt is no longer offered after the pass.
         if (bullBarWidthAfterDodge <= 0.0f)
         {
-            LeftFlag1 = true;
+            leftDodgeEmptiedBullBar = true;
         }
 
         if (!stopRageMeterFlag)
@@ -3489,7 +3490,7 @@ void Start()
                 
                 // The run/tap prompt follows about 70% of passes: when rndRunAI is below 70, while
                 // the bull still has health and no poke is under way.
-                if (!PlayerAnimationScript.SharedInstance.PokeFlag && LevelSelection.levelNo >= 1 && LevelSelection.levelNo < 46 && !RightFlag1 && !LeftFlag1)
+                if (!PlayerAnimationScript.SharedInstance.PokeFlag && LevelSelection.levelNo >= 1 && LevelSelection.levelNo < 46 && !rightDodgeEmptiedBullBar && !leftDodgeEmptiedBullBar)
                 {
                     Debug.Log("in else");
                     if (rndRunAI < probPercentOfAI)
@@ -3535,7 +3536,7 @@ void Start()
                     Arw2.animation.Play();
                 }
                
-                if (!PlayerAnimationScript.SharedInstance.PokeFlag && LevelSelection.levelNo >= 1 && LevelSelection.levelNo < 46 && !RightFlag1 && !LeftFlag1)
+                if (!PlayerAnimationScript.SharedInstance.PokeFlag && LevelSelection.levelNo >= 1 && LevelSelection.levelNo < 46 && !rightDodgeEmptiedBullBar && !leftDodgeEmptiedBullBar)
                 {
                     if (rndRunAI < probPercentOfAI)
                     {
