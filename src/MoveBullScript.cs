@@ -1544,7 +1544,7 @@ void Start()
     /// </summary>
     void IncreaseRageBar()
     {
-        if (rageCount <= 5)
+        if (rageCount <= rageCountLimit)
         {
             if (bullRagebarwidth <= bullrageNewBarwidth)
             {
