@@ -1409,8 +1409,6 @@ void Start()
         {
             barNumberBox = Resources.Load("Texture/HUD/barnumber_box") as Texture2D;
         }
-        // Guard against a second trigger in the same tap by narrowing the accepted distance window
-        // on each path.
         if (flagNumberBox == null)
         {
             flagNumberBox = Resources.Load("Texture/HUD/flagnumber_box") as Texture2D;
@@ -1654,8 +1652,8 @@ void Start()
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity,
                          new Vector3(Screen.width / 960.0f, Screen.height / 640.0f, 1));
         
-        // The rage banner is suppressed while paused or while the HUD overlay is up. Only the pref
-        // flags decide whether it is drawn.
+        // The rage banner is suppressed while paused or while the HUD overlay is up. The language
+        // prefs decide only whether its label is drawn.
         if (BullAnimationScript.showRageText && !isPause && !IdleAnimationSCript.HUdflag)
         {
             GUI.DrawTexture(new Rect(397, 168, 214, 65), TutorialBase4);
@@ -3488,8 +3486,8 @@ void Start()
                     Arw2.animation.Play();
                 }
                 
-                // The run/tap prompt follows about 70% of passes: when rndRunAI is below 70, while
-                // the bull still has health and no poke is under way.
+                // rndRunAI is never assigned and stays 0, below probPercentOfAI, so the run/tap
+                // prompt follows every pass while the bull has health and no poke is under way.
                 if (!PlayerAnimationScript.SharedInstance.PokeFlag && LevelSelection.levelNo >= 1 && LevelSelection.levelNo < 46 && !rightDodgeEmptiedBullBar && !leftDodgeEmptiedBullBar)
                 {
                     Debug.Log("in else");
