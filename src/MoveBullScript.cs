@@ -261,7 +261,7 @@ public class MoveBullScript : MonoBehaviour {
     public float newBarwidhth;
     public static float bullRagebarwidth;
     public static float bullrageNewBarwidth;
-    public static float reduceBullHealth;
+    public static float bullBarTargetWidth;
     public bool Nearflag;
     public bool Farflag;
     public bool Nearflag1;
@@ -1578,16 +1578,16 @@ void Start()
     /// </summary>
     void DecreaseBullHealth()
     {
-        if (bullBarWidth > reduceBullHealth)
+        if (bullBarWidth > bullBarTargetWidth)
         {
             bullBarWidth = bullBarWidth - 1;
 
         }
-        if (bullBarWidth <= reduceBullHealth)
+        if (bullBarWidth <= bullBarTargetWidth)
         {
-            bullBarWidth = reduceBullHealth;
+            bullBarWidth = bullBarTargetWidth;
             Debug.Log("bullbarwidht=" + bullBarWidth);
-            Debug.Log("bullhealth=" + reduceBullHealth);
+            Debug.Log("bullhealth=" + bullBarTargetWidth);
 
             decreaseBullHealth = false;
             Debug.Log("Equla");
@@ -2382,34 +2382,34 @@ void Start()
             // the level rises. 7.05 = 141 / 20 needs 20 dodges on levels 1-5, 5.64 needs 25 on
             // 6-10, 4.23 needs about 33 on 11-15, 2.82 needs 50 on 16-20 and 1.41 needs 100 on
             // 21-45. Levels outside 1-45 leave both targets unchanged.
-            reduceBullHealth = bullBarWidth - 7.05f;
+            bullBarTargetWidth = bullBarWidth - 7.05f;
 
-            // bullBarWidthAfterDodge carries the same post-dodge value as reduceBullHealth. It is
+            // bullBarWidthAfterDodge carries the same post-dodge value as bullBarTargetWidth. It is
             // checked at once, while bullBarWidth itself only counts down over later frames in
             // DecreaseBullHealth.
             bullBarWidthAfterDodge = bullBarWidth - 7.05f;
         }
         if (LevelSelection.levelNo >= 6 && LevelSelection.levelNo <= 10)
         {
-            reduceBullHealth = bullBarWidth - 5.64f;
+            bullBarTargetWidth = bullBarWidth - 5.64f;
 
             bullBarWidthAfterDodge = bullBarWidth - 5.64f;
         }
         if (LevelSelection.levelNo >= 11 && LevelSelection.levelNo <= 15)
         {
-            reduceBullHealth = bullBarWidth - 4.23f;
+            bullBarTargetWidth = bullBarWidth - 4.23f;
 
             bullBarWidthAfterDodge = bullBarWidth - 4.23f;
         }
         if (LevelSelection.levelNo >= 16 && LevelSelection.levelNo <= 20)
         {
-            reduceBullHealth = bullBarWidth - 2.82f;
+            bullBarTargetWidth = bullBarWidth - 2.82f;
 
             bullBarWidthAfterDodge = bullBarWidth - 2.82f;
         }
         if (LevelSelection.levelNo >= 21 && LevelSelection.levelNo <= 45)
         {
-            reduceBullHealth = bullBarWidth - 1.41f;
+            bullBarTargetWidth = bullBarWidth - 1.41f;
 
             bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
@@ -2519,30 +2519,30 @@ void Start()
     {
         if (LevelSelection.levelNo >= 1 && LevelSelection.levelNo <= 5)
         {
-            reduceBullHealth = bullBarWidth - 7.05f;
+            bullBarTargetWidth = bullBarWidth - 7.05f;
             bullBarWidthAfterDodge = bullBarWidth - 7.05f;
         }
         if (LevelSelection.levelNo >= 6 && LevelSelection.levelNo <= 10)
         {
-            reduceBullHealth = bullBarWidth - 5.64f;
+            bullBarTargetWidth = bullBarWidth - 5.64f;
 
             bullBarWidthAfterDodge = bullBarWidth - 5.64f;
         }
         if (LevelSelection.levelNo >= 11 && LevelSelection.levelNo <= 15)
         {
-            reduceBullHealth = bullBarWidth - 4.23f;
+            bullBarTargetWidth = bullBarWidth - 4.23f;
 
             bullBarWidthAfterDodge = bullBarWidth - 4.23f;
         }
         if (LevelSelection.levelNo >= 16 && LevelSelection.levelNo <= 20)
         {
-            reduceBullHealth = bullBarWidth - 2.82f;
+            bullBarTargetWidth = bullBarWidth - 2.82f;
 
             bullBarWidthAfterDodge = bullBarWidth - 2.82f;
         }
         if (LevelSelection.levelNo >= 21 && LevelSelection.levelNo <= 45)
         {
-            reduceBullHealth = bullBarWidth - 1.41f;
+            bullBarTargetWidth = bullBarWidth - 1.41f;
 
             bullBarWidthAfterDodge = bullBarWidth - 1.41f;
         }
