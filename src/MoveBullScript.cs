@@ -273,7 +273,7 @@ public class MoveBullScript : MonoBehaviour {
     public static bool isAllowSwipeTrail;
     public static bool rayCastTurnPoint;
     public Vector3 Start_POS;
-    private bool onlyOnceRightarwflash;
+    private bool onlyOnceArwFlash;
     private static bool canButtonTap;
     public int rndStopDist;
     public int rndSteps;
@@ -2180,29 +2180,29 @@ void Start()
                     if (!onlyOnceEvade)
                     {
                         evadePopup = true;
-                        if (!onlyOnceRightarwflash)
+                        if (!onlyOnceArwFlash)
                         {
                             // The arrow visibility flag toggles every 0.4 s. The
-                            // onlyOnceRightarwflash latch keeps this from being re-registered on
+                            // onlyOnceArwFlash latch keeps this from being re-registered on
                             // each OnGUI call; swipeLeftRight clears it again in DrawTutorial
                             // once a tap has stopped an arrow.
                             InvokeRepeating("RightArwFlash", 0, 0.4f);
                             rightArwFlash1 = false;
                             tapLR = true;
-                            onlyOnceRightarwflash = true;
+                            onlyOnceArwFlash = true;
                         }
                     }
                     else
                     {
                         swipeLeftRight = true;
-                        if (!onlyOnceRightarwflash)
+                        if (!onlyOnceArwFlash)
                         {
                             InvokeRepeating("RightArwFlash", 0, 0.4f);
                             InvokeRepeating("LeftArwFlash", 0, 0.4f);
                             tapLR = true;
                             leftArwFlash1 = false;
                             rightArwFlash1 = false;
-                            onlyOnceRightarwflash = true;
+                            onlyOnceArwFlash = true;
                         }
                     }
 
@@ -2899,14 +2899,14 @@ void Start()
             }           
         }
 
-        // Once a tap has stopped an arrow's blinking, clearing onlyOnceRightarwflash lets OnGUI
+        // Once a tap has stopped an arrow's blinking, clearing onlyOnceArwFlash lets OnGUI
         // restart the blinking for this step, once.
         if (swipeLeftRight)
         {
             animation["Run"].speed = 0;
             if (rightArwFlash1 || leftArwFlash1)
             {
-                onlyOnceRightarwflash = false;
+                onlyOnceArwFlash = false;
             }
             if (MainMenuScript.TapFlag)
             {
