@@ -592,7 +592,7 @@ public class GUIManagerScript : MonoBehaviour {
 				if(PlayerPrefs.GetInt("EvadeCnt") !=1)
 				{
 				PlayerPrefs.SetInt("EvadeCnt",1);
-				firstPopupachievment = true;
+				evadeAchievementPopup = true;
 				onlyonce=false;
 				}
 			}
@@ -606,7 +606,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 				Debug.Log("in coinnnnnnnn11111");
 				PlayerPrefs.SetInt("coincnt",1);
-				firstPopupachievment2 = true;
+				coinAchievementPopup = true;
 				}
 			}
 			
@@ -618,7 +618,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 				Debug.Log("evade");
 				PlayerPrefs.SetInt("pokecnt",1);
-				firstPopupachievment3 = true;
+				lanceAchievementPopup = true;
 				}
 			}
 			
@@ -629,7 +629,7 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 				Debug.Log("evade");
 				PlayerPrefs.SetInt("bulldwn",1);
-				firstPopupachievment4 = true;
+				bullDownAchievementPopup = true;
 				}
 			}
 			
@@ -640,14 +640,14 @@ public class GUIManagerScript : MonoBehaviour {
 				{
 				Debug.Log("evade");
 				PlayerPrefs.SetInt("levelcomp",1);
-				firstPopupachievment5 = true;
+				allLevelsAchievementPopup = true;
 				}
 			}
 			
 			// While an achievement popup is up, time is frozen and audio is muted again on every
 			// call. The Great button restores the time scale and then the audio state that
 			// SoundVal calls for.
-			if(firstPopupachievment)
+			if(evadeAchievementPopup)
 				{
 				Time.timeScale = 0;
 			AudioListener.pause = true;
@@ -668,7 +668,7 @@ public class GUIManagerScript : MonoBehaviour {
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
 			}
-						firstPopupachievment = false;
+						evadeAchievementPopup = false;
 					}
 
 					if(PlayerPrefs.GetInt("EnglishLang") == 1  || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -694,7 +694,7 @@ public class GUIManagerScript : MonoBehaviour {
 				}
 				}
 
-			if(firstPopupachievment2)
+			if(coinAchievementPopup)
 				{
 				Time.timeScale = 0;
 			AudioListener.pause = true;
@@ -714,7 +714,7 @@ public class GUIManagerScript : MonoBehaviour {
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
 			}
-						firstPopupachievment2 = false;
+						coinAchievementPopup = false;
 					}
 
 					if(PlayerPrefs.GetInt("EnglishLang") == 1  || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -739,7 +739,7 @@ public class GUIManagerScript : MonoBehaviour {
 				}
 			}
 			
-			if(firstPopupachievment3)
+			if(lanceAchievementPopup)
 				{
 				Time.timeScale = 0;
 			AudioListener.pause = true;
@@ -759,7 +759,7 @@ public class GUIManagerScript : MonoBehaviour {
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
 			}
-						firstPopupachievment3 = false;
+						lanceAchievementPopup = false;
 					}
 
 					if(PlayerPrefs.GetInt("EnglishLang") == 1  || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -783,7 +783,7 @@ public class GUIManagerScript : MonoBehaviour {
 				}
 			}
 			
-			if(firstPopupachievment4)
+			if(bullDownAchievementPopup)
 				{
 				Time.timeScale = 0;
 			AudioListener.pause = true;
@@ -803,7 +803,7 @@ public class GUIManagerScript : MonoBehaviour {
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
 			}
-						firstPopupachievment4 = false;
+						bullDownAchievementPopup = false;
 					}
 
 					if(PlayerPrefs.GetInt("EnglishLang") == 1  || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -830,7 +830,7 @@ public class GUIManagerScript : MonoBehaviour {
 			// The all-levels popup waits until the level is actually finished. Its button draws
 			// the game-clear or level-clear screen once, for that single call, before the popup
 			// flag is cleared.
-			if(firstPopupachievment5 && (RightColliderScript.LanceCollectedFlag || RightColliderScript.gameClear))
+			if(allLevelsAchievementPopup && (RightColliderScript.LanceCollectedFlag || RightColliderScript.gameClear))
 				{
 				Time.timeScale = 0;
 			AudioListener.pause = true;
@@ -859,7 +859,7 @@ public class GUIManagerScript : MonoBehaviour {
 							AudioListener.pause = true;
 							AudioListener.volume = 0;
 						}
-						firstPopupachievment5 = false;
+						allLevelsAchievementPopup = false;
 					}
 
 					if(PlayerPrefs.GetInt("EnglishLang") == 1  || PlayerPrefs.GetInt("Turkish") == 1 || PlayerPrefs.GetInt("Russian") == 1)
@@ -898,7 +898,7 @@ public class GUIManagerScript : MonoBehaviour {
       		}
 			// The game-clear screen stays hidden while any achievement popup is up, so the two are
 			// never stacked.
-			if(RightColliderScript.gameClear && !firstPopupachievment && !firstPopupachievment2 && !firstPopupachievment3 && !firstPopupachievment4 && !firstPopupachievment5)
+			if(RightColliderScript.gameClear && !evadeAchievementPopup && !coinAchievementPopup && !lanceAchievementPopup && !bullDownAchievementPopup && !allLevelsAchievementPopup)
       		{        
          		gameClear();
       		}
@@ -1607,11 +1607,11 @@ public class GUIManagerScript : MonoBehaviour {
 		/// them on every call.
 		/// </summary>
 		public static bool callPollJoy;
-		public static bool firstPopupachievment;
-		public static bool firstPopupachievment2;
-		public static bool firstPopupachievment3;
-		public static bool firstPopupachievment4;
-		public static bool firstPopupachievment5;
+		public static bool evadeAchievementPopup;
+		public static bool coinAchievementPopup;
+		public static bool lanceAchievementPopup;
+		public static bool bullDownAchievementPopup;
+		public static bool allLevelsAchievementPopup;
 		public	static bool Okclear;
 		void LevelClear()
 		{

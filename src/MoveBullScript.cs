@@ -1859,7 +1859,7 @@ void Start()
                 && !levelFailRingOutFlag && !levelFailStabbedFlag && !RightColliderScript.gameClear
                 && !GUIManagerScript.Okclear && !FlagInitializeScript.bulldiscripFlag && !FlagInitializeScript.bulldiscripFlag1
                 && !FlagInitializeScript.bulldiscripFlag2 && !FlagInitializeScript.bulldiscripFlag3 && !FlagInitializeScript.bulldiscripFlag4
-                && !GUIManagerScript.firstPopupachievment && !GUIManagerScript.firstPopupachievment2 && !GUIManagerScript.firstPopupachievment3 && !GUIManagerScript.firstPopupachievment4 && !GUIManagerScript.firstPopupachievment5
+                && !GUIManagerScript.evadeAchievementPopup && !GUIManagerScript.coinAchievementPopup && !GUIManagerScript.lanceAchievementPopup && !GUIManagerScript.bullDownAchievementPopup && !GUIManagerScript.allLevelsAchievementPopup
              && !IdleAnimationSCript.HUdflag && !IdleAnimationSCript.startCount
              &&
                   !GUIManagerScript.startCount && !tutorialPopup)))
@@ -3576,7 +3576,7 @@ void Start()
                 enableButtons = false;
                 PlayerAnimationScript.getUpFlag = false;
                 PlayerAnimationScript.SharedInstance.isPlayer_Fall = false;
-                BullAnimationScript.tempFallFlag = false;
+                BullAnimationScript.fallStarted = false;
                 collisionAttack = true;
                 Destroy(GameObject.Find("Point(Clone)"));
                 Run.GetComponent<MeshRenderer>().enabled = false;
@@ -3649,7 +3649,7 @@ void Start()
     {
         if (!RightColliderScript.LanceCollectedFlag && !levelFailStabbedFlag && !levelFailRingOutFlag
                 && !RightColliderScript.gameClear && !GUIManagerScript.Okclear
-                 && !IdleAnimationSCript.HUdflag && !GUIManagerScript.firstPopupachievment && !GUIManagerScript.firstPopupachievment2 && !GUIManagerScript.firstPopupachievment3 && !GUIManagerScript.firstPopupachievment4 && !GUIManagerScript.firstPopupachievment5
+                 && !IdleAnimationSCript.HUdflag && !GUIManagerScript.evadeAchievementPopup && !GUIManagerScript.coinAchievementPopup && !GUIManagerScript.lanceAchievementPopup && !GUIManagerScript.bullDownAchievementPopup && !GUIManagerScript.allLevelsAchievementPopup
                 && !IdleAnimationSCript.startCount
                 && pauseStatus && !tutorialPopup && !FlagInitializeScript.bulldiscripFlag4)
         {
