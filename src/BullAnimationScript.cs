@@ -44,7 +44,7 @@ public class BullAnimationScript : MonoBehaviour
 
 	public BullAnimState bullAnimState;
 	public bool PlayOnce;
-	public static bool tempFallFlag = false;
+	public static bool fallStarted = false;
 	void Start ()
 	{
 
@@ -203,7 +203,7 @@ public class BullAnimationScript : MonoBehaviour
 
 					isBull_Attack = true;
 				}
-				// The fighter's fall starts 0.38 s into the attack; tempFallFlag keeps it to a
+				// The fighter's fall starts 0.38 s into the attack; fallStarted keeps it to a
 				// single fall, and a stab level-fail cancels the pending call.
 				Invoke ("PlayMetadorFallAnim", 0.38f);
 				
@@ -395,11 +395,11 @@ public class BullAnimationScript : MonoBehaviour
 
 	void PlayMetadorFallAnim ()
 	{
-		if (!tempFallFlag) {
+		if (!fallStarted) {
 			Debug.Log ("PlayMetadorFallAnim" + PlayerAnimationScript.SharedInstance.isPlayer_Fall);
 			PlayerAnimationScript.playerAnimState = PlayerAnimState.FALL;
 			
-			tempFallFlag = true;
+			fallStarted = true;
 		}
 	}
 
