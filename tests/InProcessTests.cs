@@ -1,4 +1,4 @@
-// Rules the jobs rest on, run in this process through the game's own scripts; one class, so
+// Game rules, run in this process through the game's own scripts; one class, so
 // these tests never share the game's static state at the same time.
 using System.IO;
 using UnityEngine;
